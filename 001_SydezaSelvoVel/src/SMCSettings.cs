@@ -1,0 +1,9 @@
+namespace Sydeza.SelvoVel
+{
+    public class SMCSettings : SMCSettingsBase
+    {
+        public SMCSettings()
+        {
+        }
+    }
+}

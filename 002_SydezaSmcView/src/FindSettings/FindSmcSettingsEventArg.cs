@@ -1,0 +1,11 @@
+using System;
+
+namespace Sydeza.SmcView.FindSettings
+{
+  /// <summary>
+  /// Carries no data; listeners read Progress from the sender.
+  /// </summary>
+  class FindSmcSettingsEventArg : EventArgs
+  {
+  }
+}

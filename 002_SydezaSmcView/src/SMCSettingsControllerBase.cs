@@ -1,0 +1,6 @@
+namespace Sydeza.SmcView
+{
+    class SMCSettingsControllerBase
+    {
+    }
+}
