@@ -1,0 +1,1 @@
+namespace FTD2XX_NET { }
