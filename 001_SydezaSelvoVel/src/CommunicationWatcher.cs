@@ -5,10 +5,10 @@ namespace Sydeza.SelvoVel {
 	using System.Drawing;
 	using System.Globalization;
 	using System.Windows.Forms;
-	using CommonUtils;
+	using global::CommonUtils;
 	using Sydeza.SelvoVel.Communication;
 	using Sydeza.SelvoVel.PacketInformation;
-	using Sydeza.SelvoVel.SELLEZOCodes;
+	using Sydeza.SelvoVel.SMCCodes;
 
     /// <summary>
     /// Show messages that are sent and received

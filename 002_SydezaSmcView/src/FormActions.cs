@@ -65,56 +65,56 @@ namespace Sydeza.SmcView {
 		public void DoDownUpActionInputFunction(Code3InputFunction x) { if (_adc != null) { _adc.ActionInputFunction(x, true); _adc.ActionInputFunction(x, false); } }
 		public void DoActionInputFunction(Code3InputFunction x, Boolean y) { if (_adc != null) _adc.ActionInputFunction(x, y); }
 
-		private void customButtonHoldOpenEntry_EventButtonDown(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.H_OPEN_ENT, true); }
-		private void customButtonHoldOpenEntry_EventButtonUp(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.H_OPEN_ENT, false); }
-		private void customButtonHoldOpenExit_EventButtonDown(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.H_OPEN_EXT, true); }
-		private void customButtonHoldOpenExit_EventButtonUp(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.H_OPEN_EXT, false); }
-		private void customButtonHoldOpenAux_EventButtonDown(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.H_OPEN_AUX, true); }
-		private void customButtonHoldOpenAux_EventButtonUp(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.H_OPEN_AUX, false); }
+		private void customButtonHoldOpenEntry_EventButtonDown(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.HoldOpenEntry, true); }
+		private void customButtonHoldOpenEntry_EventButtonUp(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.HoldOpenEntry, false); }
+		private void customButtonHoldOpenExit_EventButtonDown(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.HoldOpenExit, true); }
+		private void customButtonHoldOpenExit_EventButtonUp(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.HoldOpenExit, false); }
+		private void customButtonHoldOpenAux_EventButtonDown(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.HoldOpenAux, true); }
+		private void customButtonHoldOpenAux_EventButtonUp(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.HoldOpenAux, false); }
 
 		private void checkBoxEOpen_CheckedChanged(object sender, EventArgs e) { EOpen(); ReleaseControl(checkBoxEOpen); }
-		public void EOpen() { if (checkBoxEOpen.Checked) DoActionInputFunction(Code3InputFunction.H_EM_OPEN, true); else DoActionInputFunction(Code3InputFunction.H_EM_OPEN, false); }
+		public void EOpen() { if (checkBoxEOpen.Checked) DoActionInputFunction(Code3InputFunction.EOpen, true); else DoActionInputFunction(Code3InputFunction.EOpen, false); }
 
 		private void checkBoxSafetyBeam_CheckedChanged(object sender, EventArgs e) { SafetyBeam(); ReleaseControl(checkBoxSafetyBeam); }
-		public void SafetyBeam() { if (checkBoxSafetyBeam.Checked) DoActionInputFunction(Code3InputFunction.H_SAFE_BEAM, true); else DoActionInputFunction(Code3InputFunction.H_SAFE_BEAM, false); }
+		public void SafetyBeam() { if (checkBoxSafetyBeam.Checked) DoActionInputFunction(Code3InputFunction.SafetyBeamOpen, true); else DoActionInputFunction(Code3InputFunction.SafetyBeamOpen, false); }
 
 		/// <summary>
 		/// Lock modes release themselves only if the controller marks them momentary. Otherwise the
 		/// box latches until clicked again. With no controller attached, they always latch.
 		/// </summary>
 		private void checkBoxLockMode1_CheckedChanged(object sender, EventArgs e) { LockMode1(); if (_adc != null && _adc.LockMode1Momentary) ReleaseControl(checkBoxLockMode1); }
-		public void LockMode1() { if (checkBoxLockMode1.Checked) DoActionInputFunction(Code3InputFunction.H_LOCK_1, true); else DoActionInputFunction(Code3InputFunction.H_LOCK_1, false); }
+		public void LockMode1() { if (checkBoxLockMode1.Checked) DoActionInputFunction(Code3InputFunction.LockMode1, true); else DoActionInputFunction(Code3InputFunction.LockMode1, false); }
 
 		private void checkBoxLockMode2_CheckedChanged(object sender, EventArgs e) { LockMode2(); if (_adc != null && _adc.LockMode2Momentary) ReleaseControl(checkBoxLockMode2); }
-		public void LockMode2() { if (checkBoxLockMode2.Checked) DoActionInputFunction(Code3InputFunction.H_LOCK_2, true); else DoActionInputFunction(Code3InputFunction.H_LOCK_2, false); }
+		public void LockMode2() { if (checkBoxLockMode2.Checked) DoActionInputFunction(Code3InputFunction.LockMode2, true); else DoActionInputFunction(Code3InputFunction.LockMode2, false); }
 
 		private void checkBoxLockMode3_CheckedChanged(object sender, EventArgs e) { LockMode3(); if (_adc != null && _adc.LockMode3Momentary) ReleaseControl(checkBoxLockMode3); }
-		public void LockMode3() { if (checkBoxLockMode3.Checked) DoActionInputFunction(Code3InputFunction.H_LOCK_3, true); else DoActionInputFunction(Code3InputFunction.H_LOCK_3, false); }
+		public void LockMode3() { if (checkBoxLockMode3.Checked) DoActionInputFunction(Code3InputFunction.LockMode3, true); else DoActionInputFunction(Code3InputFunction.LockMode3, false); }
 
 		private void checkBoxNormal_CheckedChanged(object sender, EventArgs e) { Normal(); ReleaseControl(checkBoxNormal); }
-		public void Normal() { if (checkBoxNormal.Checked) DoActionInputFunction(Code3InputFunction.H_NORM, true); else DoActionInputFunction(Code3InputFunction.H_NORM, false); }
+		public void Normal() { if (checkBoxNormal.Checked) DoActionInputFunction(Code3InputFunction.Normal, true); else DoActionInputFunction(Code3InputFunction.Normal, false); }
 
 		private void checkBoxPartial_CheckedChanged(object sender, EventArgs e) { PartialMode(); if (_adc != null && _adc.PartialModeMomentary) ReleaseControl(checkBoxPartial); }
-		public void PartialMode() { if (checkBoxPartial.Checked) DoActionInputFunction(Code3InputFunction.H_PART, true); else DoActionInputFunction(Code3InputFunction.H_PART, false); }
+		public void PartialMode() { if (checkBoxPartial.Checked) DoActionInputFunction(Code3InputFunction.PartialMode, true); else DoActionInputFunction(Code3InputFunction.PartialMode, false); }
 
 		/// <summary>
 		/// Fire is never released automatically; it stays asserted until unchecked by hand.
 		/// </summary>
 		private void checkBoxFire_CheckedChanged(object sender, EventArgs e) { Fire(); }
-		public void Fire() { if (checkBoxFire.Checked) DoActionInputFunction(Code3InputFunction.H_FIRE, true); else DoActionInputFunction(Code3InputFunction.H_FIRE, false); }
+		public void Fire() { if (checkBoxFire.Checked) DoActionInputFunction(Code3InputFunction.Fire, true); else DoActionInputFunction(Code3InputFunction.Fire, false); }
 
-		private void buttonLearn_Click(object sender, EventArgs e) { DoActionOneFunction(CodeActionOne.LEARN, true); }
-		private void buttonLearnSafetyBeams_Click(object sender, EventArgs e) { DoActionOneFunction(CodeActionOne.SAFE_B_LRN, true); }
+		private void buttonLearn_Click(object sender, EventArgs e) { DoActionOneFunction(CodeActionOne.Learn, true); }
+		private void buttonLearnSafetyBeams_Click(object sender, EventArgs e) { DoActionOneFunction(CodeActionOne.LearnSafetyBeam, true); }
 		/// <summary>
 		/// Start and stop are sent immediately, so the test cycle gets a single trigger rather than
 		/// a held input.
 		/// </summary>
-		private void buttonTestCycle_Click(object sender, EventArgs e) { DoActionOneFunction(CodeActionOne.TEST_CYCLE, true); DoActionOneFunction(CodeActionOne.TEST_CYCLE, false); }
+		private void buttonTestCycle_Click(object sender, EventArgs e) { DoActionOneFunction(CodeActionOne.TestCycle, true); DoActionOneFunction(CodeActionOne.TestCycle, false); }
 		/// <summary>
 		/// Alternates on and off with each click, starting with on. The state is kept only in
 		/// contOnOff, not read back from the controller.
 		/// </summary>
-		private void buttonContCycle_Click(object sender, EventArgs e) { contOnOff = !contOnOff; DoActionOneFunction(CodeActionOne.CONT_CYCLE, contOnOff); }
+		private void buttonContCycle_Click(object sender, EventArgs e) { contOnOff = !contOnOff; DoActionOneFunction(CodeActionOne.ContinuousCycle, contOnOff); }
         
 
 		/// <summary>
@@ -129,15 +129,15 @@ namespace Sydeza.SmcView {
 		/// The open/close buttons forward mouse down and up directly. The input stays asserted for
 		/// as long as the button is held.
 		/// </summary>
-		private void customButtonOpenCycleEntry_EventButtonDown(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.OPEN_E, true); }
-		private void customButtonOpenCycleEntry_EventButtonUp(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.OPEN_E, false); }
-		private void customButtonOpenCycleExit_EventButtonDown(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.OPEN_X, true); }
-		private void customButtonOpenCycleExit_EventButtonUp(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.OPEN_X, false); }
-		private void customButtonOpenCycleAux_EventButtonDown(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.OPEN_AUX, true); }
-		private void customButtonOpenCycleAux_EventButtonUp(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.OPEN_AUX, false); }
-		private void customButtonOpenOnly_EventButtonDown(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.OPEN_ONLY, true); }
-		private void customButtonOpenOnly_EventButtonUp(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.OPEN_ONLY, false); }
-		private void customButtonCloseOnly_EventButtonDown(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.CLOSE_ONLY, true); }
-		private void customButtonCloseOnly_EventButtonUp(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.CLOSE_ONLY, false); }
+		private void customButtonOpenCycleEntry_EventButtonDown(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.OpenCycleEntry, true); }
+		private void customButtonOpenCycleEntry_EventButtonUp(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.OpenCycleEntry, false); }
+		private void customButtonOpenCycleExit_EventButtonDown(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.OpenCycleExit, true); }
+		private void customButtonOpenCycleExit_EventButtonUp(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.OpenCycleExit, false); }
+		private void customButtonOpenCycleAux_EventButtonDown(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.OpenCycleAux, true); }
+		private void customButtonOpenCycleAux_EventButtonUp(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.OpenCycleAux, false); }
+		private void customButtonOpenOnly_EventButtonDown(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.OpenOnly, true); }
+		private void customButtonOpenOnly_EventButtonUp(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.OpenOnly, false); }
+		private void customButtonCloseOnly_EventButtonDown(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.CloseOnly, true); }
+		private void customButtonCloseOnly_EventButtonUp(object sender, EventArgs e) { DoActionInputFunction(Code3InputFunction.CloseOnly, false); }
 	}
 }

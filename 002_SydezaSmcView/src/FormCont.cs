@@ -8,6 +8,7 @@ using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using CommonUtils;
 using Sydeza.SelvoVel;
 using Sydeza.SelvoVel.Communication;
@@ -433,8 +434,8 @@ namespace Sydeza.SmcView
             }
             // The input is sent as a press followed by a release, which gives the controller a
             // momentary signal rather than a held one.
-            doorControl.ActionInputFunction(Code3InputFunction.OpenInput, true);
-            doorControl.ActionInputFunction(Code3InputFunction.OpenInput, false);
+            doorControl.ActionInputFunction(Code3InputFunction.OpenOnly, true);
+            doorControl.ActionInputFunction(Code3InputFunction.OpenOnly, false);
         }
 
         bool forwards = false;
@@ -572,20 +573,20 @@ namespace Sydeza.SmcView
 
         private void buttonLearnClose_Click(object sender, EventArgs e)
         {
-            doorControl.ActionInputFunction(Code3InputFunction.LearnClose, true);
-            doorControl.ActionInputFunction(Code3InputFunction.LearnClose, false);
+            doorControl.ActionInputFunction(Code3InputFunction.LearnClosed, true);
+            doorControl.ActionInputFunction(Code3InputFunction.LearnClosed, false);
         }
 
         private void button6_Click(object sender, EventArgs e)
         {
-            doorControl.ActionInputFunction(Code3InputFunction.OpenInput, true);
-            doorControl.ActionInputFunction(Code3InputFunction.OpenInput, false);
+            doorControl.ActionInputFunction(Code3InputFunction.OpenOnly, true);
+            doorControl.ActionInputFunction(Code3InputFunction.OpenOnly, false);
         }
 
         private void button7_Click(object sender, EventArgs e)
         {
-            doorControl.ActionInputFunction(Code3InputFunction.CloseInput, true);
-            doorControl.ActionInputFunction(Code3InputFunction.CloseInput, false);
+            doorControl.ActionInputFunction(Code3InputFunction.CloseOnly, true);
+            doorControl.ActionInputFunction(Code3InputFunction.CloseOnly, false);
         }
 
         private void button5_Click_1(object sender, EventArgs e)
@@ -593,11 +594,11 @@ namespace Sydeza.SmcView
             // The flags are rebuilt from zero each time, so an unticked box clears its bit on the
             // controller.
             Flag9CascadeCtrl ctrl = (Flag9CascadeCtrl)0;
-            ctrl |= checkBoxContData.Checked ? Flag9CascadeCtrl.b1ContData : (Flag9CascadeCtrl)0;
-            ctrl |= checkBoxSpeedControl.Checked ? Flag9CascadeCtrl.SpeedControl : (Flag9CascadeCtrl)0;
-            ctrl |= checkBoxb2.Checked ? Flag9CascadeCtrl.b2 : (Flag9CascadeCtrl)0;
-            ctrl |= checkBoxb3.Checked ? Flag9CascadeCtrl.b3 : (Flag9CascadeCtrl)0;
-            ctrl |= checkBoxb4.Checked ? Flag9CascadeCtrl.b4 : (Flag9CascadeCtrl)0;
+            ctrl |= checkBoxContData.Checked ? Flag9CascadeCtrl.Continuous : (Flag9CascadeCtrl)0;
+            ctrl |= checkBoxSpeedControl.Checked ? Flag9CascadeCtrl.BrakeControl : (Flag9CascadeCtrl)0;
+            ctrl |= checkBoxb2.Checked ? Flag9CascadeCtrl.CurrentLimitControl : (Flag9CascadeCtrl)0;
+            ctrl |= checkBoxb3.Checked ? Flag9CascadeCtrl.PWMControl : (Flag9CascadeCtrl)0;
+            ctrl |= checkBoxb4.Checked ? Flag9CascadeCtrl.Obstacle : (Flag9CascadeCtrl)0;
             ctrl |= checkBoxb5.Checked ? Flag9CascadeCtrl.b5 : (Flag9CascadeCtrl)0;
             ctrl |= checkBoxb6.Checked ? Flag9CascadeCtrl.b6 : (Flag9CascadeCtrl)0;
             ctrl |= checkBoxb7.Checked ? Flag9CascadeCtrl.b7 : (Flag9CascadeCtrl)0;
@@ -640,37 +641,37 @@ namespace Sydeza.SmcView
             }
             if (e.KeyCode == Keys.F6)
             {
-                doorControl.ActionInputFunction(Code3InputFunction.LearnClose, true);
-                doorControl.ActionInputFunction(Code3InputFunction.LearnClose, false);
+                doorControl.ActionInputFunction(Code3InputFunction.LearnClosed, true);
+                doorControl.ActionInputFunction(Code3InputFunction.LearnClosed, false);
             }
 
             if (e.KeyCode == Keys.F10)
             {
-                doorControl.ActionInputFunction(Code3InputFunction.StopInput, true);
-                doorControl.ActionInputFunction(Code3InputFunction.StopInput, false);
+                doorControl.ActionInputFunction(Code3InputFunction.Stop, true);
+                doorControl.ActionInputFunction(Code3InputFunction.Stop, false);
             }
             if (e.KeyCode == Keys.F11)
             {
-                doorControl.ActionInputFunction(Code3InputFunction.OpenInput, true);
-                doorControl.ActionInputFunction(Code3InputFunction.OpenInput, false);
+                doorControl.ActionInputFunction(Code3InputFunction.OpenOnly, true);
+                doorControl.ActionInputFunction(Code3InputFunction.OpenOnly, false);
             }
             if (e.KeyCode == Keys.F12)
             {
-                doorControl.ActionInputFunction(Code3InputFunction.CloseInput, true);
-                doorControl.ActionInputFunction(Code3InputFunction.CloseInput, false);
+                doorControl.ActionInputFunction(Code3InputFunction.CloseOnly, true);
+                doorControl.ActionInputFunction(Code3InputFunction.CloseOnly, false);
             }
             // The forwards flag stops keyboard auto-repeat from resending the test command. The
             // drive stays on until F8 is released in KeyUp.
             if (e.KeyCode == Keys.F8 && !forwards)
             {
                 forwards = true;
-                doorControl.ActionInputFunction(Code3InputFunction.TestForward, true);
+                doorControl.ActionInputFunction(Code3InputFunction.Forwards, true);
             }
             // Same hold-to-run guard as F8, this time for the backward test.
             if (e.KeyCode == Keys.F9 && !backwards)
             {
                 backwards = true;
-                doorControl.ActionInputFunction(Code3InputFunction.TestBackward, true);
+                doorControl.ActionInputFunction(Code3InputFunction.Backwards, true);
             }
             if (e.KeyCode == Keys.F2)
             {
@@ -686,12 +687,12 @@ namespace Sydeza.SmcView
             if (e.KeyCode == Keys.F8 && forwards)
             {
                 forwards = false;
-                doorControl.ActionInputFunction(Code3InputFunction.TestForward, false);
+                doorControl.ActionInputFunction(Code3InputFunction.Forwards, false);
             }
             if (e.KeyCode == Keys.F9 && backwards)
             {
                 backwards = false;
-                doorControl.ActionInputFunction(Code3InputFunction.TestBackward, false);
+                doorControl.ActionInputFunction(Code3InputFunction.Backwards, false);
             }
         }
 
@@ -733,7 +734,7 @@ namespace Sydeza.SmcView
             // The rate-change command is sent at the current rate. The local port is only switched
             // after a one-second pause, which gives the controller time to act on it. Switching
             // first would send the command at a rate the controller is not yet using.
-            com.SendPacket(new PacketActionOne(CodeActionOne.SetBaudRate,
+            com.SendPacket(new PacketActionOne(CodeActionOne.DataRate,
                 (byte)baudIndex));
             System.Threading.Thread.Sleep(1000);
             s.BaudRate = selectedBaudRate;
@@ -746,7 +747,7 @@ namespace Sydeza.SmcView
             if (f.BaudRate == selectedBaudRate) return; // already set.
             // Same sequence as the serial path: command at the old rate, wait, then change the
             // local rate.
-            com.SendPacket(new PacketActionOne(CodeActionOne.SetBaudRate,
+            com.SendPacket(new PacketActionOne(CodeActionOne.DataRate,
                 (byte)baudIndex));
             System.Threading.Thread.Sleep(1000);
             f.BaudRate = selectedBaudRate;

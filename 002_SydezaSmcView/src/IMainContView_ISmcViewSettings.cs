@@ -41,46 +41,4 @@ namespace Sydeza.SmcView
         Medium = 500,
         Slow = 2000,
     }
-
-
-    public interface ISmcViewSettings
-    {
-
-
-        event EventHandler<EventArgs> SettingsChanged;
-     
-          
-        /// <summary>
-        /// Kept as a long to match the polling period held in StatusSpeed.
-        /// </summary>
-        long AutoStatusPeriod { get; set; }
-        int DeviceType { get; set; }
-        bool AutoStatus { get; set;}
-        bool AutoDebug { get; set; }
-        string ConfigrationFolder { get; set; }
-        string BackupConfigFolder { get; set; }
-        string ExportsFolder { get; set; }
-        string ServiceFaultsFolder { get; set; }
-
- 
-        string FtdiSerial { get; set; }
-
-        string LastNetPort { get; set; }
-         string ServiceName { get; set; }
-         bool NoForcedConnectDownload { get; set; }
-        bool UseFindSettings { get; set; }
-        string SearchFolder { get; set; }
-        string SocketSettings { get; set; }
-        /// <summary>
-        /// Read-only; derived from the registration key rather than set directly.
-        /// </summary>
-        bool Registerd { get; }
-        string RegistrationKey { get; set; }
-        int SendTimeOutms { get; }
-        void Load();
-        void Save();
-        void CheckFolders();
-        string TemplatesFolder { get; set; }
-        int BaudRate { get; set; }
-    }
 }

@@ -11,10 +11,18 @@ namespace Sydeza.SmcView
         string RegistrationKey { get; set; }
 
         /// <summary>
+        /// Read-only; derived from the registration key rather than set directly.
+        /// </summary>
+        bool Registerd { get; }
+
+        /// <summary>
         /// User selected lookup folder for file selection dialog to find Configuration files.
         /// </summary>
         string SearchFolder { get; set; }
 
+        /// <summary>
+        /// Kept as a long to match the polling period held in StatusSpeed.
+        /// </summary>
         long AutoStatusPeriod { get; set; }
 
         int DeviceType { get; set; }
@@ -30,6 +38,8 @@ namespace Sydeza.SmcView
         string ExportsFolder { get; set; }
 
         string ServiceFaultsFolder { get; set; }
+
+        string TemplatesFolder { get; set; }
 
         string FtdiSerial { get; set; }
 

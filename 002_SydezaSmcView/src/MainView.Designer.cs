@@ -916,7 +916,7 @@ namespace Sydeza.SmcView
             condes.Add(Sydeza.SelvoVel.SMCCodes.Code3InputFunction.Subtract);
             condes.Add(Sydeza.SelvoVel.SMCCodes.Code3InputFunction.CloseAuto);
             condes.Add(Sydeza.SelvoVel.SMCCodes.Code3InputFunction.OpenAuto);
-            condes.Add(Sydeza.SelvoVel.SMCCodes.Code3InputFunction.StopButton);
+            condes.Add(Sydeza.SelvoVel.SMCCodes.Code3InputFunction.Stop);
             condes.Add(Sydeza.SelvoVel.SMCCodes.Code3InputFunction.OpenCoil);
             condes.Add(Sydeza.SelvoVel.SMCCodes.Code3InputFunction.CollapseCoil);
             condes.Add(Sydeza.SelvoVel.SMCCodes.Code3InputFunction.OpenClose);
@@ -930,7 +930,7 @@ namespace Sydeza.SmcView
             foreach (var con in condes)
             {
                 Sydeza.SelvoVel.SMCCodes.Code3InputFunction csn = con;
-                var btn = new CommonUtils.WinForms.CustomToolStripButton();
+                var btn = new Sydeza.CommonUtils.WinForms.CustomToolStripButton();
                 btn.Image = Properties.Resources.Cycle;
                 btn.Image = ViewImages.InputFunctionImage(csn);
                 btn.SpecialCode = (int)csn;
@@ -944,18 +944,18 @@ namespace Sydeza.SmcView
 
         void ActionButton_EventButtonUp(object sender, EventArgs e)
         {
-            if (sender is CommonUtils.WinForms.CustomToolStripButton)
+            if (sender is Sydeza.CommonUtils.WinForms.CustomToolStripButton)
             {
-                CommonUtils.WinForms.CustomToolStripButton fb = (CommonUtils.WinForms.CustomToolStripButton)sender;
+                Sydeza.CommonUtils.WinForms.CustomToolStripButton fb = (Sydeza.CommonUtils.WinForms.CustomToolStripButton)sender;
                 Sydeza.SelvoVel.SMCCodes.Code3InputFunction tconnect = (Sydeza.SelvoVel.SMCCodes.Code3InputFunction)fb.SpecialCode;
                 mainControl.ActivateAction(tconnect, false);
             }
         }
         void ActionButton_EventButtonDown(object sender, EventArgs e)
         {
-            if (sender is CommonUtils.WinForms.CustomToolStripButton)
+            if (sender is Sydeza.CommonUtils.WinForms.CustomToolStripButton)
             {
-                CommonUtils.WinForms.CustomToolStripButton fb = (CommonUtils.WinForms.CustomToolStripButton)sender;
+                Sydeza.CommonUtils.WinForms.CustomToolStripButton fb = (Sydeza.CommonUtils.WinForms.CustomToolStripButton)sender;
                 Sydeza.SelvoVel.SMCCodes.Code3InputFunction tconnect = (Sydeza.SelvoVel.SMCCodes.Code3InputFunction)fb.SpecialCode;
                 mainControl.ActivateAction(tconnect, true);
             }
@@ -973,9 +973,9 @@ namespace Sydeza.SmcView
 
             List<Sydeza.SelvoVel.SMCCodes.Code3InputFunction> condes = new List<Sydeza.SelvoVel.SMCCodes.Code3InputFunction>();
             condes.Add(Sydeza.SelvoVel.SMCCodes.Code3InputFunction.MakeToStop);
-            condes.Add(Sydeza.SelvoVel.SMCCodes.Code3InputFunction.Open);
+            condes.Add(Sydeza.SelvoVel.SMCCodes.Code3InputFunction.OpenOnly);
             condes.Add(Sydeza.SelvoVel.SMCCodes.Code3InputFunction.Stop);
-            condes.Add(Sydeza.SelvoVel.SMCCodes.Code3InputFunction.Close);
+            condes.Add(Sydeza.SelvoVel.SMCCodes.Code3InputFunction.CloseOnly);
 
             condes.Add(Sydeza.SelvoVel.SMCCodes.Code3InputFunction.HoldToRun);
             condes.Add(Sydeza.SelvoVel.SMCCodes.Code3InputFunction.CloseToStop);
@@ -987,7 +987,7 @@ namespace Sydeza.SmcView
             foreach (var con in condes)
             {
                 Sydeza.SelvoVel.SMCCodes.Code3InputFunction csn = con;
-                var btn = new CommonUtils.WinForms.CustomToolStripButton();
+                var btn = new Sydeza.CommonUtils.WinForms.CustomToolStripButton();
                 btn.Image = Properties.Resources.Cycle;
                 btn.Image = ViewImages.InputFunctionImage(csn);
                 btn.SpecialCode = (int)csn;
@@ -1001,18 +1001,18 @@ namespace Sydeza.SmcView
 
         void ModeButton_EventButtonUp(object sender, EventArgs e)
         {
-            if (sender is CommonUtils.WinForms.CustomToolStripButton)
+            if (sender is Sydeza.CommonUtils.WinForms.CustomToolStripButton)
             {
-                CommonUtils.WinForms.CustomToolStripButton fb = (CommonUtils.WinForms.CustomToolStripButton)sender;
+                Sydeza.CommonUtils.WinForms.CustomToolStripButton fb = (Sydeza.CommonUtils.WinForms.CustomToolStripButton)sender;
                 Sydeza.SelvoVel.SMCCodes.Code3InputFunction tconnect = (Sydeza.SelvoVel.SMCCodes.Code3InputFunction)fb.SpecialCode;
                 mainControl.ActivateAction(tconnect, false);
             }
         }
         void ModeButton_EventButtonDown(object sender, EventArgs e)
         {
-            if (sender is CommonUtils.WinForms.CustomToolStripButton)
+            if (sender is Sydeza.CommonUtils.WinForms.CustomToolStripButton)
             {
-                CommonUtils.WinForms.CustomToolStripButton fb = (CommonUtils.WinForms.CustomToolStripButton)sender;
+                Sydeza.CommonUtils.WinForms.CustomToolStripButton fb = (Sydeza.CommonUtils.WinForms.CustomToolStripButton)sender;
                 Sydeza.SelvoVel.SMCCodes.Code3InputFunction tconnect = (Sydeza.SelvoVel.SMCCodes.Code3InputFunction)fb.SpecialCode;
                 mainControl.ActivateAction(tconnect, true);
             }
@@ -1021,19 +1021,19 @@ namespace Sydeza.SmcView
 
         private void customToolStripButton7_Click(object sender, EventArgs e)
         {
-            mainControl.ActivateActionOne(Sydeza.SelvoVel.SMCCodes.CodeActionOne.TrainSafety, true);
+            mainControl.ActivateActionOne(Sydeza.SelvoVel.SMCCodes.CodeActionOne.LearnSafetyBeam, true);
         }
 
         private void customToolStripButton8_Click(object sender, EventArgs e)
         {
-            mainControl.ActivateActionOne(Sydeza.SelvoVel.SMCCodes.CodeActionOne.TrainLimits, true);
+            mainControl.ActivateActionOne(Sydeza.SelvoVel.SMCCodes.CodeActionOne.Learn, true);
         }
 
         #endregion
 
         private void customToolStripButton9_EventButtonDown(object sender, EventArgs e)
         {
-            mainControl.ActivateActionZero(Sydeza.SelvoVel.SMCCodes.CodeActionZero.RestartSMC);
+            mainControl.ActivateActionZero(Sydeza.SelvoVel.SMCCodes.CodeActionZero.ResetSMC);
         }
 
         private void toolStripMenuItem12_Click(object sender, EventArgs e)
@@ -1460,16 +1460,16 @@ namespace Sydeza.SmcView
             this.FileTabMenuCopyFilePath = new System.Windows.Forms.ToolStripMenuItem();
             this.FileTabMenuOpenFolder = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip2 = new System.Windows.Forms.ToolStrip();
-            this.customToolStripButton7 = new CommonUtils.WinForms.CustomToolStripButton();
-            this.customToolStripButton8 = new CommonUtils.WinForms.CustomToolStripButton();
-            this.customToolStripButton9 = new CommonUtils.WinForms.CustomToolStripButton();
+            this.customToolStripButton7 = new Sydeza.CommonUtils.WinForms.CustomToolStripButton();
+            this.customToolStripButton8 = new Sydeza.CommonUtils.WinForms.CustomToolStripButton();
+            this.customToolStripButton9 = new Sydeza.CommonUtils.WinForms.CustomToolStripButton();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
-            this.customToolStripButton1 = new CommonUtils.WinForms.CustomToolStripButton();
-            this.customToolStripButton5 = new CommonUtils.WinForms.CustomToolStripButton();
-            this.customToolStripButton2 = new CommonUtils.WinForms.CustomToolStripButton();
+            this.customToolStripButton1 = new Sydeza.CommonUtils.WinForms.CustomToolStripButton();
+            this.customToolStripButton5 = new Sydeza.CommonUtils.WinForms.CustomToolStripButton();
+            this.customToolStripButton2 = new Sydeza.CommonUtils.WinForms.CustomToolStripButton();
             this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
-            this.customToolStripButton3 = new CommonUtils.WinForms.CustomToolStripButton();
-            this.customToolStripButtonUpload = new CommonUtils.WinForms.CustomToolStripButton();
+            this.customToolStripButton3 = new Sydeza.CommonUtils.WinForms.CustomToolStripButton();
+            this.customToolStripButtonUpload = new Sydeza.CommonUtils.WinForms.CustomToolStripButton();
             this.toolStripButtonUploadMovement = new System.Windows.Forms.ToolStripButton();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripSplitButtonConnect = new System.Windows.Forms.ToolStripSplitButton();
@@ -2399,9 +2399,9 @@ namespace Sydeza.SmcView
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripContainer toolStripContainer1;
         private System.Windows.Forms.ToolStrip toolStrip1;
-        private CommonUtils.WinForms.CustomToolStripButton customToolStripButton1;
-        private CommonUtils.WinForms.CustomToolStripButton customToolStripButton2;
-        private CommonUtils.WinForms.CustomToolStripButton customToolStripButton3;
+        private Sydeza.CommonUtils.WinForms.CustomToolStripButton customToolStripButton1;
+        private Sydeza.CommonUtils.WinForms.CustomToolStripButton customToolStripButton2;
+        private Sydeza.CommonUtils.WinForms.CustomToolStripButton customToolStripButton3;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
@@ -2448,17 +2448,17 @@ namespace Sydeza.SmcView
         private System.Windows.Forms.ToolStripMenuItem FileTabMenuOpenFolder;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem12;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelPackets;
-        private CommonUtils.WinForms.CustomToolStripButton customToolStripButton5;
-        private CommonUtils.WinForms.CustomToolStripButton customToolStripButtonUpload;
+        private Sydeza.CommonUtils.WinForms.CustomToolStripButton customToolStripButton5;
+        private Sydeza.CommonUtils.WinForms.CustomToolStripButton customToolStripButtonUpload;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
         private System.Windows.Forms.ToolStrip toolStrip2;
-        private CommonUtils.WinForms.CustomToolStripButton customToolStripButton7;
-        private CommonUtils.WinForms.CustomToolStripButton customToolStripButton8;
+        private Sydeza.CommonUtils.WinForms.CustomToolStripButton customToolStripButton7;
+        private Sydeza.CommonUtils.WinForms.CustomToolStripButton customToolStripButton8;
         private System.Windows.Forms.ToolStripMenuItem saveOnlyConfigurationToolStripMenuItemUpload;
         private System.Windows.Forms.ToolStripMenuItem retrieveInstallNotesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem retrieveConfigurationSettingsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem13;
-        private CommonUtils.WinForms.CustomToolStripButton customToolStripButton9;
+        private Sydeza.CommonUtils.WinForms.CustomToolStripButton customToolStripButton9;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem14;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemDiagram0;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemDiagram1;

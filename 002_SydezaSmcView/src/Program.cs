@@ -105,7 +105,9 @@ namespace Sydeza.SmcView
             mainControl = new MainCont(GetArguments ?? args);
 
             var channel = new IpcChannel(ChannelName);
-            ChannelServices.RegisterChannel(channel, true);
+            // Secured where the channel allows it; Mono's IpcChannel does not. The object cast
+            // keeps the compiler from folding the test to a null check.
+            ChannelServices.RegisterChannel(channel, (object)channel is ISecurableChannel);
 
             // This must run before the service is registered. Calls that arrive while no control
             // is set return without passing anything on.
@@ -124,7 +126,7 @@ namespace Sydeza.SmcView
             try
             {
                 var channel = new IpcChannel();
-                ChannelServices.RegisterChannel(channel, true);
+                ChannelServices.RegisterChannel(channel, (object)channel is ISecurableChannel);
 
                 // GetObject only builds a proxy. An unreachable first instance shows up as a
                 // RemotingException on the call below, not as null here.

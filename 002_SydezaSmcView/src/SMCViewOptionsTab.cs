@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using CommonFTD2XX_NET;
 using CommonUtils;
 using Sydeza.SmcView.FindSettings;
 

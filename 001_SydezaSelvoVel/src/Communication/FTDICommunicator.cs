@@ -124,7 +124,12 @@ namespace Sydeza.SelvoVel.Communication
         /// </summary>
         private void processFTDITimer(object obj)
         {
-            Thread.CurrentThread.Name = "processFTDITimer";
+            // Thread.Name can be set only once per thread, and pool threads are reused, hence the
+            // null check.
+            if (Thread.CurrentThread.Name == null)
+            {
+                Thread.CurrentThread.Name = "processFTDITimer";
+            }
             if (_DoClose)
             {
                 SetPoll(Timeout.Infinite);

@@ -9,7 +9,7 @@ namespace Sydeza.SelvoVel.Communication
     using System.Collections.Generic;
     using Sydeza.SelvoVel.PacketInformation;
     using Sydeza.SelvoVel.SMCCodes;
-    using CommonUtils;
+    using global::CommonUtils;
 
     /// <summary>
     /// Dialog that edits the settings of an FTDICommunicator. Each change is applied to the

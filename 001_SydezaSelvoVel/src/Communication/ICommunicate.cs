@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using Sydeza.SelvoVel.PacketInformation;
 namespace Sydeza.SelvoVel.Communication
 {
-	public enum CommsStatus { Unconfigured, Searching, Connected, Disconnected }
+	/// <summary>
+	/// Connected is set when a packet arrives, which confirms the link.
+	/// </summary>
+	public enum CommsStatus { Unconfigured, Searching, Connected, Disconnected, None = Unconfigured, Confirmed = Connected, NotFound = Disconnected }
 	/// <summary>
 	/// A link is also disposable, and Close ends it for good.
 	/// </summary>

@@ -55,9 +55,12 @@ namespace Sydeza.SelvoVel.Communication
         }
         private void processSerialTimer(object obj)
         {
-            // Naming a pool thread is allowed only once per thread, so a reused thread that
-            // already has a name throws here.
-            Thread.CurrentThread.Name = "processSocketTimer";
+            // Thread.Name can be set only once per thread, and pool threads are reused, hence the
+            // null check.
+            if (Thread.CurrentThread.Name == null)
+            {
+                Thread.CurrentThread.Name = "processSocketTimer";
+            }
 
             switch (this.Status)
             {

@@ -1,6 +1,6 @@
 namespace Sydeza.SelvoVel.DoorController
 {
-    using CommonUtils;
+    using global::CommonUtils;
 
     using Sydeza.SelvoVel.Communication;
     using Sydeza.SelvoVel.PacketInformation;
@@ -1383,7 +1383,7 @@ namespace Sydeza.SelvoVel.DoorController
             // Only the newest 1000 fault records are considered. For example, a fault count of
             // 1500 requests records 500 to 1499, and a count of 200 requests 0 to 199. Records
             // that are already held are skipped.
-            ushort start = (ushort)Math.Max(0, this.SmcSettings.FaultCount - 1000);
+            ushort start = (ushort)Math.Max(0, (long)this.SmcSettings.FaultCount - 1000);
             for (ushort i = start; i < this.SmcSettings.FaultCount; i++)
             {
                 if (this.SmcSettings.isFaultNull(i))

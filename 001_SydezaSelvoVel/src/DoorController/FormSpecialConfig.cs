@@ -7,7 +7,7 @@ namespace Sydeza.SelvoVel.DoorController
     using System.Windows.Forms;
     using Sydeza.SelvoVel.PacketInformation;
     using Sydeza.SelvoVel.SMCCodes;
-    using CommonUtils;
+    using global::CommonUtils;
     public class FormSpecialConfig : Form
 	{
         DoorControl doorControl;

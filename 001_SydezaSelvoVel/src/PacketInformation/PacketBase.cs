@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using Sydeza.SelvoVel.CommClasses;
 
 namespace Sydeza.SelvoVel.PacketInformation {
     /// <summary>

@@ -394,7 +394,7 @@ namespace Sydeza.SelvoVel.PacketInformation
     class PacketZeroData : Packet
     {
         public PacketZeroData(string head, string Descrip)
-            : base((byte)head[0], (byte)head[2], 0x00)
+            : base((byte)head[0], (byte)head[2], (byte)0x00)
         {
             this.Description = Descrip.ToString();
         }
@@ -403,7 +403,7 @@ namespace Sydeza.SelvoVel.PacketInformation
     class PacketBoolData : Packet
     {
         public PacketBoolData(string head, bool active, string Descrip)
-            : base((byte)head[0], (byte)head[2], 0x01)
+            : base((byte)head[0], (byte)head[2], (byte)0x01)
         {
             // This sends 0 for active and 1 for inactive, the reverse of PacketActionOne.
             this.InsertData(4, (byte)(active ? 0 : 1));

@@ -75,9 +75,9 @@ namespace Sydeza.SelvoVel.PacketInformation
                     p.SpeedRpm = (int) BitConverter.ToUInt16(PacketBytes, 53);
                     p.IMeasured = (int)BitConverter.ToUInt16(PacketBytes, 55);
                     p.Pwm = (int) PacketBytes[57];
-                    p.PresentAction = (int) PacketBytes[58];
-                    p.MotionControlState = (int) PacketBytes[59];
-                    p.ControlLoopState = (int) PacketBytes[60];
+                    p.PresentAction = PacketBytes[58];
+                    p.MotionControlState = PacketBytes[59];
+                    p.ControlLoopState = PacketBytes[60];
                     p.AmbientTemperature = PacketBytes[13];
                     p.CaseTemperature = PacketBytes[14];
                     // The point is stamped with the tool's clock on receipt, not the controller's

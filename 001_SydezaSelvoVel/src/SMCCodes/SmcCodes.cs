@@ -442,6 +442,55 @@ namespace Sydeza.SelvoVel.SMCCodes {
         /// NoAction
         /// </summary>
         NoAction = 0x20,
+        /// <summary>
+        /// The functions from here on have no SMC code: the app names them for its icons and
+        /// tool bar, and the values only follow on from NoAction.
+        /// </summary>
+        Courtesy = 0x21,
+        Cycle = 0x22,
+        Cycle1 = 0x23,
+        Cycle2 = 0x24,
+        CycleClosing = 0x25,
+        Defender = 0x26,
+        DefenderReversing = 0x27,
+        EntrypointAccess = 0x28,
+        ExternalLock = 0x29,
+        ExternalLockWhenClosed = 0x2A,
+        ExternalLockWhenOpen = 0x2B,
+        Test = 0x2C,
+        STOPReverseOnOpening = 0x2D,
+        STOPReverseOnClosing = 0x2E,
+        Pause = 0x2F,
+        OpenCommand = 0x30,
+        CloseCommand = 0x31,
+        ReedSwitch = 0x32,
+        BeamPhaseControl = 0x33,
+        PauseWhichClosedOnly = 0x34,
+        DefenderOpenOnly = 0x35,
+        DefenderInHolidayMode = 0x36,
+        DefenderClosingInHolidayMode = 0x37,
+        ReverseOnlyClosingNoHoldOpen = 0x38,
+        ReverseOnlyOpeningNoHoldOpen = 0x39,
+        Hold = 0x3A,
+        Add = 0x3B,
+        Subtract = 0x3C,
+        CloseAuto = 0x3D,
+        OpenAuto = 0x3E,
+        OpenCoil = 0x3F,
+        CollapseCoil = 0x40,
+        OpenClose = 0x41,
+        OpenCloseSpeed = 0x42,
+        ReversingEdgeTest = 0x43,
+        ConsoleButton = 0x44,
+        Mode1 = 0x45,
+        Mode2 = 0x46,
+        Mode3 = 0x47,
+        MakeToStop = 0x48,
+        HoldToRun = 0x49,
+        CloseToStop = 0x4A,
+        OpenToStop = 0x4B,
+        ToControls = 0x4C,
+        RunModeStatus = 0x4D,
     }
     public enum Code3InputFunctionAction {
         /// <summary>
@@ -832,7 +881,7 @@ namespace Sydeza.SelvoVel.SMCCodes {
     public enum Flag11DipSwitch {
         /// <summary>
         /// The names are one higher than the bit positions: Switch2 is bit 0 and Switch6 is bit 4.
-        /// Bit 7 is Default, and bits 5 and 6 have no name.
+        /// Bit 5 is Currents, bit 7 is Default, and bit 6 has no name.
         /// </summary>
         None = 0x00,
         /// <summary>
@@ -855,6 +904,10 @@ namespace Sydeza.SelvoVel.SMCCodes {
         /// Switch6
         /// </summary>
         Switch6 = 0x10,
+        /// <summary>
+        /// Currents
+        /// </summary>
+        Currents = 0x20,
         /// <summary>
         /// Default
         /// </summary>

@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using Sydeza.SelvoVel;
 using Sydeza.SelvoVel.DoorController;
+using PacketInformation = Sydeza.SelvoVel.PacketInformation;
 
 namespace Sydeza.SmcView.ChildViews
 {

@@ -41,7 +41,7 @@ namespace Sydeza.SmcView.ChildViews
     #region open windows
     private InterSMCControlView iscView;
     private CommunicationWatcher formComms;
-    private FormAllActions formActions;
+    private FormActions formActions;
     private FormAbout aboutFormAbout;
     private SMCViewOptionsTab theFormOptions;
     private ChangeOneValueView aformTestOne;
@@ -49,7 +49,7 @@ namespace Sydeza.SmcView.ChildViews
     private ErrorLogView formErrorLogView;
     private FormSetupRTC formSetupRTC;
     private CompareView formCompareView;
-    private ContDataForm aformCont;
+    private FormCont aformCont;
     private SimpleService simpleService;
     private NotesView notesView;
 
@@ -137,7 +137,7 @@ namespace Sydeza.SmcView.ChildViews
     {
       if (!formActionsOpen)
       {
-        formActions = new FormAllActions(doorCont);
+        formActions = new FormActions(doorCont);
         formActions.Show();
         formActionsOpen = true;
         formActions.Disposed += formActions_Disposed;
@@ -333,7 +333,7 @@ namespace Sydeza.SmcView.ChildViews
     {
       if (!theFormContOpen)
       {
-        aformCont = new ContDataForm(doorCont,progSettings.ExportsFolder);
+        aformCont = new FormCont(doorCont,asp,progSettings.ExportsFolder);
         aformCont.Show();
         theFormContOpen = true;
         aformCont.Disposed += TheFormCont_Disposed;

@@ -92,7 +92,7 @@ namespace Sydeza.SmcView.ChildViews
 
     private void buttonResetFaultRecord_Click(object sender, EventArgs e)
     {
-      DoActionZeroFunction(CodeActionZero.ResetFaults);
+      DoActionZeroFunction(CodeActionZero.ResetFaultRecords);
       // Re-reading the record raises the settings event, which refreshes the fault count.
       doorControl.RequestServiceRecord();
     }
@@ -104,7 +104,7 @@ namespace Sydeza.SmcView.ChildViews
     /// </summary>
     private void buttonResetServiceRecord_Click(object sender, EventArgs e)
     {
-      DoActionZeroFunction(CodeActionZero.SetLastSvcTimeAndDate);
+      DoActionZeroFunction(CodeActionZero.ResetServiceRecord);
       ISmcViewSettings svrSettings = new SmcViewSettings();
       svrSettings.Load();
       // The "o" round-trip format keeps the full date, time and offset in an invariant form.
@@ -130,7 +130,7 @@ namespace Sydeza.SmcView.ChildViews
     {
       // This handles Reset To Defaults. After the controller reset, the settings are uploaded to
       // the controller from XML.
-      DoActionZeroFunction(CodeActionZero.ResetSettingsToDefaults);
+      DoActionZeroFunction(CodeActionZero.ResetToDefaults);
       doorControl.StartBundleTransfer(TransferType.UploadSMCSettings1toSMCFromXml);
     }
 

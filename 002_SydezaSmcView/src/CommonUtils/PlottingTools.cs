@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Sydeza.SelvoVel;
 using Sydeza.SelvoVel.SMCCodes;
 using ZedGraph;
+using PacketInformation = Sydeza.SelvoVel.PacketInformation;
 
 namespace Sydeza.SmcView.CommonUtils
 {

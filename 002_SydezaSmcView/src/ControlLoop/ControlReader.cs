@@ -72,6 +72,27 @@ namespace Sydeza.SmcView.ControlLoop
       }
     }
 
+    /// <summary>
+    /// Takes every byte waiting in the device's receive buffer; nothing in this class decodes
+    /// them yet. A failed call makes the next tick configure the port again.
+    /// </summary>
+    private void PortReadData()
+    {
+      uint numBytesAvailable = 0;
+      ftStatus = myFtdiDevice.GetRxBytesAvailable(ref numBytesAvailable);
+      if (ftStatus == FTDI.FT_STATUS.FT_OK)
+      {
+        byte[] readBytes = new byte[numBytesAvailable];
+        uint numBytesRead = 0;
+        ftStatus = myFtdiDevice.Read(readBytes, numBytesAvailable, ref numBytesRead);
+      }
+      if (ftStatus != FTDI.FT_STATUS.FT_OK)
+      {
+        ErrorLogging.Write("(error " + ftStatus.ToString() + ")");
+        portConfigured = false;
+      }
+    }
+
 
 
     /// <summary>

@@ -254,37 +254,37 @@ namespace Sydeza.SmcView.Export
 
 			// This flag is printed with its own wording, so it cannot use
 			// EnabledStringForFlag323GC.
-			EnabledString = doorControl.GetGlobalConfigurationFlag(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.noDoorMotorMode) ? "Disabled Door" : "Standard Door";
+			EnabledString = doorControl.GetGlobalConfigurationFlag(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.DisabledDoor) ? "Disabled Door" : "Standard Door";
 			WriteLabelValue("Door Mode", EnabledString);
 
 
 
-			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.creepModeOpen);
+			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.CreepModeOpen);
 			WriteLabelValue("Creep Mode", EnabledString);
 
-			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.creepModeEnable);
+			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.CreepModeClose);
 			WriteLabelValue("Creep Mode Open", EnabledString);
 
-			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.continBatchP);
+			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.ConstantPushClose);
 			WriteLabelValue("Continuous Push", EnabledString);
 
-			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.onAccessAuto);
+			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.ForcedAutoOpen);
 			WriteLabelValue("Forced Auto Open", EnabledString);
 
-			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.holdLock);
+			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.HoldPosition);
 			WriteLabelValue("Hold Lock", EnabledString);
 
-			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.safetyBeamFunction);
+			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.SafetyBeamFunction);
 			WriteLabelValue("Safety Beam Function", EnabledString);
 
 			// The unboxing cast requires Data to be exactly a byte; any other boxed type throws.
 			EnabledString = ((byte)doorControl.getValue("DisabledDoorUseTime").Data).ToString(CultureInfo.InvariantCulture);
 			WriteLabelValue("Disable Door Use Time", EnabledString);
 
-			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.manualLearn);
+			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.ManualLearn);
 			WriteLabelValue("Manual Learn", EnabledString);
 
-			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.learnUpdateAfterError);
+			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.UpdateLearnPosition);
 			WriteLabelValue("Learn Update", EnabledString);
 
 			EnabledString = ((byte)doorControl.getValue("FireTime").Data).ToString(CultureInfo.InvariantCulture);
@@ -390,8 +390,8 @@ namespace Sydeza.SmcView.Export
 		{
 			List<Sydeza.SelvoVel.SMCCodes.OutputConfig> outputList = new List<Sydeza.SelvoVel.SMCCodes.OutputConfig>();
 
-			outputList.Add(doorControl.getOutputConfig(Sydeza.SelvoVel.SMCCodes.CodeOutput.relayOutputOne));
-			outputList.Add(doorControl.getOutputConfig(Sydeza.SelvoVel.SMCCodes.CodeOutput.relayOutputTwo));
+			outputList.Add(doorControl.getOutputConfig(Sydeza.SelvoVel.SMCCodes.CodeOutput.output1));
+			outputList.Add(doorControl.getOutputConfig(Sydeza.SelvoVel.SMCCodes.CodeOutput.output2));
 
 			WriteOutputs(outputList, "Relay");
 		}
@@ -401,10 +401,10 @@ namespace Sydeza.SmcView.Export
 		{
 			List<Sydeza.SelvoVel.SMCCodes.OutputConfig> outputList = new List<Sydeza.SelvoVel.SMCCodes.OutputConfig>();
 
-			outputList.Add(doorControl.getOutputConfig(Sydeza.SelvoVel.SMCCodes.CodeOutput.digitalOutputOne));
-			outputList.Add(doorControl.getOutputConfig(Sydeza.SelvoVel.SMCCodes.CodeOutput.digitalOutputTwo));
-			outputList.Add(doorControl.getOutputConfig(Sydeza.SelvoVel.SMCCodes.CodeOutput.digitalOutputThree));
-			outputList.Add(doorControl.getOutputConfig(Sydeza.SelvoVel.SMCCodes.CodeOutput.digitalOutputFour));
+			outputList.Add(doorControl.getOutputConfig(Sydeza.SelvoVel.SMCCodes.CodeOutput.output3));
+			outputList.Add(doorControl.getOutputConfig(Sydeza.SelvoVel.SMCCodes.CodeOutput.output4));
+			outputList.Add(doorControl.getOutputConfig(Sydeza.SelvoVel.SMCCodes.CodeOutput.output5));
+			outputList.Add(doorControl.getOutputConfig(Sydeza.SelvoVel.SMCCodes.CodeOutput.output6));
 
 			WriteOutputs(outputList, "Digital");
 		}

@@ -73,6 +73,21 @@ namespace Sydeza.SmcView.FolderRepo
         }
 
         /// <summary>
+        /// Does nothing: the settings files already sit in the folder, which this source only
+        /// browses.
+        /// </summary>
+        public override void SaveToRepository(ISMCSettings settings, SaveReason reason)
+        {
+        }
+
+        /// <summary>
+        /// Does nothing: the folder given to the constructor is the whole configuration.
+        /// </summary>
+        public override void ShowRepositoryConfiguration()
+        {
+        }
+
+        /// <summary>
         /// Get the plot bitmap for repo id
         /// </summary>
         public Bitmap GetPreviewForRepoID(int id)

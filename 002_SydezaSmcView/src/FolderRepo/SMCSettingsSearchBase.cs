@@ -7,8 +7,6 @@ using CommonUtils;
 
 namespace Sydeza.SmcView.FolderRepo
 {
-  public enum SaveReason { MenuSave, ReadFromFile, DownloadSettings}
-
   /// <summary>
   /// Base for repositories of saved settings; derived classes supply the storage, and this class
   /// only holds the table and raises progress and refresh-completed events.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Sydeza.SelvoVel;
-using Sydeza.SelvoVel.FTDFind;
 using Sydeza.SelvoVel.SMCCodes;
 using Sydeza.SmcView.Properties;
 using Sydeza.SmcView.FindSettings;

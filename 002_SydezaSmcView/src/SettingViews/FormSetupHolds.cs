@@ -58,11 +58,11 @@ namespace Sydeza.SmcView.SettingViews
 					return null;
 				case Flag321HaltandHoldRelease.Halt:
 					return cbHoldEnableHalt;
-				case Flag321HaltandHoldRelease.OpenEntry:
+				case Flag321HaltandHoldRelease.HoldOpenEntry:
 					return cbrhHoldOpenEntry;
-				case Flag321HaltandHoldRelease.OpenExit:
+				case Flag321HaltandHoldRelease.HoldOpenExit:
 					return cbrhHoldOpenExit;
-				case Flag321HaltandHoldRelease.OpenAux:
+				case Flag321HaltandHoldRelease.HoldOpenAux:
 					return cbrhHoldOpenAux;
 				case Flag321HaltandHoldRelease.OpenCycleEntry:
 					return cbrhOpenCycleEntry;
@@ -76,11 +76,11 @@ namespace Sydeza.SmcView.SettingViews
 					return cbrhCloseOnly;
 				case Flag321HaltandHoldRelease.Normal:
 					return cbrhNormal;
-				case Flag321HaltandHoldRelease.OpenStop:
+				case Flag321HaltandHoldRelease.Stop:
 					return cbrhStop;
-				case Flag321HaltandHoldRelease.OpenForwards:
+				case Flag321HaltandHoldRelease.Forwards:
 					return cbrhForwards;
-				case Flag321HaltandHoldRelease.OpenBackwards:
+				case Flag321HaltandHoldRelease.Backwards:
 					return cbrhBackwards;
 				case Flag321HaltandHoldRelease.OpenEntryHold:
 					return cbrhOpenEntryHold;
@@ -88,7 +88,7 @@ namespace Sydeza.SmcView.SettingViews
 					return cbrhOpenExitHold;
 				case Flag321HaltandHoldRelease.OpenAuxHold:
 					return cbrhOpenAuxHold;
-				case Flag321HaltandHoldRelease.ReleaseHeldTimer:
+				case Flag321HaltandHoldRelease.HeldTimerRelease:
 					return cbrhHeldTimerRelease;
 			}
 			return null;

@@ -70,42 +70,42 @@ namespace Sydeza.SmcView.SettingViews
         {
             switch (x)
             {
-                case Flag322LockModeConfiguration.NoLockMode:
+                case Flag322LockModeConfiguration.None:
                     return false; // not enabled
                 case Flag322LockModeConfiguration.Momentary:                               
                     // Item 0 is "Momentary" and item 1 is "Latched", so the Momentary bit is set
                     // only while index 0 is selected.
                     return comboBoxMomentary.SelectedIndex == 0;
-                case Flag322LockModeConfiguration.LockOnClose:
+                case Flag322LockModeConfiguration.LockonClose:
                     return cblmLockOnClose.Checked;
                 
                 case Flag322LockModeConfiguration.RestoreLockMode:
                     return cblmRestoreLockMode.Checked;
-                case Flag322LockModeConfiguration.Demag:
+                case Flag322LockModeConfiguration.UseDemagTimer:
                     return cblmDemagTimer.Checked;
                 case Flag322LockModeConfiguration.IgnoreObstacle:
                     return cblmIgnoreObstacle.Checked;
                 case Flag322LockModeConfiguration.IgnoreActionFunctions:
                     return cblmIgnoreActionFunctions.Checked;
-                case Flag322LockModeConfiguration.IgnoreSafetyOpen:
+                case Flag322LockModeConfiguration.IgnoreSafetyBeams:
                     return cblmIgnoreSafetyOpen.Checked;
-                case Flag322LockModeConfiguration.IgnoreEmergencyOpen:
+                case Flag322LockModeConfiguration.IgnoreEOpen:
                     return cblmIgnoreEOpen.Checked;
-                case Flag322LockModeConfiguration.IgnoreFire:
+                case Flag322LockModeConfiguration.IgnoreFireFunction:
                     return cblmIgnoreFire.Checked;
 
-                case Flag322LockModeConfiguration.AllowOpenAUXCycleEntry:
+                case Flag322LockModeConfiguration.AllowOpenCycleEntry:
                     return cblmAllowOpenCycleEntry.Checked;
-                case Flag322LockModeConfiguration.AllowOpenAUXCycleExit:
+                case Flag322LockModeConfiguration.AllowOpenCycleExit:
                     return cblmAllowOpenCycleExit.Checked;
-                case Flag322LockModeConfiguration.AllowOpenAUXCycleAUX: 
+                case Flag322LockModeConfiguration.AllowOpenCycleAux: 
                     return cblmAllowOpenCycleAux.Checked;
 
                 case Flag322LockModeConfiguration.AllowHoldOpenEntry: 
                     return cblmAllowHoldOpenEntry.Checked;
                 case Flag322LockModeConfiguration.AllowHoldOpenExit:
                     return cblmAllowHoldOpenExit.Checked;
-                case Flag322LockModeConfiguration.AllowHoldOpenAUX:
+                case Flag322LockModeConfiguration.AllowHoldOpenAux:
                     return cblmAllowHoldOpenAux.Checked;
 
                 case Flag322LockModeConfiguration.AllowOpenOnly: 
@@ -121,12 +121,12 @@ namespace Sydeza.SmcView.SettingViews
 
                 case Flag322LockModeConfiguration.IgnoreSafetyStop:
                     return cblmIgnoreSafetyStop.Checked;
-                case Flag322LockModeConfiguration.AllowActionUnlock:
+                case Flag322LockModeConfiguration.AllowedActionUnlock:
                     return checkBoxAllowActionUnlock.Checked;
-                case Flag322LockModeConfiguration.UseLockTimer:
+                case Flag322LockModeConfiguration.UseExpireTimer:
                     return checkBoxLockExpireTimer.Checked;
             }
-            // NoLockMode and any member without a case fall through to false, so they never appear
+            // None and any member without a case fall through to false, so they never appear
             // in a flag word built here.
             return false;
         }
@@ -141,14 +141,14 @@ namespace Sydeza.SmcView.SettingViews
                     // The inverse of the mapping above: a clear Momentary bit selects "Latched".
                     comboBoxMomentary.SelectedIndex = val ? 0 : 1;
                     break;
-                case Flag322LockModeConfiguration.LockOnClose:
+                case Flag322LockModeConfiguration.LockonClose:
                     cblmLockOnClose.Checked = val;
                     break;
                 
                 case Flag322LockModeConfiguration.RestoreLockMode:
                     cblmRestoreLockMode.Checked = val;
                     break;
-                case Flag322LockModeConfiguration.Demag:
+                case Flag322LockModeConfiguration.UseDemagTimer:
                     cblmDemagTimer.Checked = val;
                     break;
                 case Flag322LockModeConfiguration.IgnoreObstacle:
@@ -157,23 +157,23 @@ namespace Sydeza.SmcView.SettingViews
                 case Flag322LockModeConfiguration.IgnoreActionFunctions:
                     cblmIgnoreActionFunctions.Checked = val;
                     break;
-                case Flag322LockModeConfiguration.IgnoreSafetyOpen:
+                case Flag322LockModeConfiguration.IgnoreSafetyBeams:
                     cblmIgnoreSafetyOpen.Checked = val;
                     break;
-                case Flag322LockModeConfiguration.IgnoreEmergencyOpen:
+                case Flag322LockModeConfiguration.IgnoreEOpen:
                     cblmIgnoreEOpen.Checked = val;
                     break;
-                case Flag322LockModeConfiguration.IgnoreFire:
+                case Flag322LockModeConfiguration.IgnoreFireFunction:
                     cblmIgnoreFire.Checked = val;
                     break;
 
-                case Flag322LockModeConfiguration.AllowOpenAUXCycleEntry:
+                case Flag322LockModeConfiguration.AllowOpenCycleEntry:
                     cblmAllowOpenCycleEntry.Checked = val;
                     break;
-                case Flag322LockModeConfiguration.AllowOpenAUXCycleExit:
+                case Flag322LockModeConfiguration.AllowOpenCycleExit:
                     cblmAllowOpenCycleExit.Checked = val;
                     break;
-                case Flag322LockModeConfiguration.AllowOpenAUXCycleAUX: 
+                case Flag322LockModeConfiguration.AllowOpenCycleAux: 
                     cblmAllowOpenCycleAux.Checked = val;
                     break;
 
@@ -183,7 +183,7 @@ namespace Sydeza.SmcView.SettingViews
                 case Flag322LockModeConfiguration.AllowHoldOpenExit:
                     cblmAllowHoldOpenExit.Checked = val;
                     break;
-                case Flag322LockModeConfiguration.AllowHoldOpenAUX:
+                case Flag322LockModeConfiguration.AllowHoldOpenAux:
                     cblmAllowHoldOpenAux.Checked = val;
                     break;
 
@@ -206,10 +206,10 @@ namespace Sydeza.SmcView.SettingViews
                 case Flag322LockModeConfiguration.IgnoreSafetyStop:
                     cblmIgnoreSafetyStop.Checked = val;
                     break;
-                case Flag322LockModeConfiguration.AllowActionUnlock:
+                case Flag322LockModeConfiguration.AllowedActionUnlock:
                     checkBoxAllowActionUnlock.Checked = val;
                     break;
-                case Flag322LockModeConfiguration.UseLockTimer:
+                case Flag322LockModeConfiguration.UseExpireTimer:
                     checkBoxLockExpireTimer.Checked = val;
                     break;
             }

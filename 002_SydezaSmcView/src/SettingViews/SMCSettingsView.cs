@@ -239,6 +239,8 @@ namespace Sydeza.SmcView.SettingViews
             // reaches the default and leaves the previous page embedded.
             switch (currentView)
             {
+                // A new tab opens on Main, the tree's first node: the install page.
+                case SettingsViews.Main:
                 case SettingsViews.SMCView_Install:
                     embedForm(new FormInstall(SettingsToView));
                     ShowFormStatus(CodeStatus.status);
@@ -262,15 +264,15 @@ namespace Sydeza.SmcView.SettingViews
                     ShowFormStatus(CodeStatus.mode);
                     // The number passed is the lock mode index, 1 to 3, matching the three tree
                     // nodes.
-                    embedForm(new SetupLockModeConfig(SettingsToView, 1));
+                    embedForm(new FormSetupLockModes(SettingsToView, 1));
                     break;
                 case SettingsViews.SMCView_LockMode2:
                     ShowFormStatus(CodeStatus.mode);
-                    embedForm(new SetupLockModeConfig(SettingsToView, 2));
+                    embedForm(new FormSetupLockModes(SettingsToView, 2));
                     break;
                 case SettingsViews.SMCView_LockMode3:
                     ShowFormStatus(CodeStatus.mode);
-                    embedForm(new SetupLockModeConfig(SettingsToView, 3));
+                    embedForm(new FormSetupLockModes(SettingsToView, 3));
                     break;
                 case SettingsViews.SMCView_MovementSettings:
                     ShowFormStatus(CodeStatus.mode);
@@ -350,7 +352,7 @@ namespace Sydeza.SmcView.SettingViews
                     break;
             }
             // Runs after every case, including the default, so listeners hear about every rebuild.
-            CommonUtils.ErrorLogging.WriteLine("View Updated {0}", currentView);
+            global::CommonUtils.ErrorLogging.WriteLine("View Updated {0}", currentView);
             OnViewChanged();
         }
         #endregion

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Sydeza.SelvoVel;
 using CommonUtils;
+using SMCCodes = Sydeza.SelvoVel.SMCCodes;
 
 namespace Sydeza.SmcView.SettingViews
 {

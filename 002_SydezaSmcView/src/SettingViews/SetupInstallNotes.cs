@@ -1,0 +1,35 @@
+using System.Windows.Forms;
+using Sydeza.SelvoVel;
+using Sydeza.SelvoVel.SMCCodes;
+
+namespace Sydeza.SmcView.SettingViews
+{
+    /// <summary>
+    /// The dated install notes of the settings, one per row; every edit writes the whole set back.
+    /// </summary>
+    public class SetupInstallNotes : SmcSettingsForm
+    {
+        private readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        private readonly BindingSource notesBS = new BindingSource();
+        private readonly InstallNoteRepository notesRepo;
+
+        public SetupInstallNotes(ISMCSettings settings) : base(settings)
+        {
+            Text = "Install Notes";
+            notesRepo = new InstallNoteRepository(settings);
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Date", HeaderText = "Date", FillWeight = 30 });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Note", HeaderText = "Note", FillWeight = 100 });
+            grid.DataSource = notesBS;
+            grid.CellValueChanged += delegate { if (!selfChange) notesRepo.Write(); };
+            grid.UserDeletedRow += delegate { notesRepo.Write(); };
+            Controls.Add(grid);
+        }
+
+        public override void FillControlValues()
+        {
+            // Read replaces the list, so the grid is bound to the new one.
+            notesRepo.Read();
+            notesBS.DataSource = notesRepo.Notes;
+        }
+    }
+}
