@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Sydeza.SelvoVel.SMCCodes;
@@ -6,48 +7,41 @@ using Sydeza.SelvoVel.SMCCodes;
 namespace Sydeza.SelvoVel.SettingViews
 {
     /// <summary>
-    /// Read-only preview of a settings set: its unique id and the install information that holds
-    /// a value, one row per key.
+    /// Read-only preview of a settings set: its unique id and each install information key that
+    /// holds a value, one line per key. The form paints the lines itself, so DrawToBitmap captures
+    /// them under Mono as well, where child controls are not drawn into the bitmap.
     /// </summary>
     public class FormInstall0 : Form
     {
-        private ListView listView;
+        private readonly List<KeyValuePair<string, string>> lines = new List<KeyValuePair<string, string>>();
 
         public FormInstall0(ISMCSettings settings)
         {
-            InitializeComponent();
-            listView.Items.Add(new ListViewItem(new string[] { "UniqueID", settings.uid.ToString() }));
+            lines.Add(new KeyValuePair<string, string>("UniqueID", settings.uid.ToString()));
             foreach (string key in KeyName.InstallNoteKeys)
             {
                 if (settings.DataContainsKey(key) && settings.GetInstallInformation(key).Trim().Length > 0)
                 {
-                    listView.Items.Add(new ListViewItem(new string[] { key.Replace("InstNotes", ""), settings.GetInstallInformation(key) }));
+                    lines.Add(new KeyValuePair<string, string>(key.Replace("InstNotes", ""), settings.GetInstallInformation(key)));
                 }
             }
-        }
-
-        private void InitializeComponent()
-        {
-            this.listView = new ListView();
-            this.SuspendLayout();
-            // 
-            // listView
-            // 
-            this.listView.Columns.Add("Install Information", 200);
-            this.listView.Columns.Add("Value", 400);
-            this.listView.Dock = DockStyle.Fill;
-            this.listView.FullRowSelect = true;
-            this.listView.Name = "listView";
-            this.listView.View = View.Details;
-            // 
-            // FormInstall0
-            // 
+            this.BackColor = Color.White;
             this.ClientSize = new Size(640, 450);
-            this.Controls.Add(this.listView);
             this.Name = "FormInstall0";
             this.ShowInTaskbar = false;
             this.Text = "Install Information";
-            this.ResumeLayout(false);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            int y = 10;
+            foreach (KeyValuePair<string, string> line in lines)
+            {
+                e.Graphics.DrawString(line.Key, this.Font, Brushes.Black, 10, y);
+                e.Graphics.DrawString(line.Value, this.Font, Brushes.Black, 200, y);
+                y += this.Font.Height + 4;
+            }
         }
     }
 }

@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Sydeza.SelvoVel;
+using Sydeza.SelvoVel.Communication;
+using Sydeza.SelvoVel.PacketInformation;
+using Sydeza.SelvoVel.SMCCodes;
+using Xunit;
+
+namespace SmcView.Tests
+{
+    public class LibraryTests
+    {
+        [Fact]
+        public void PacketParsesBackAndCorruptChecksumIsRefused()
+        {
+            var packet = PacketFunctions.PacketRequestStatus();
+            packet.Header = 0xFD; // the controller answers a request with the same command under FD
+            var stats = new PacketStatistics();
+
+            var input = new List<byte>(packet.PBytes);
+            var parsed = PacketFunctions.PacketListFromBytes(input, stats);
+            Assert.Single(parsed);
+            Assert.Equal(0xB1, parsed[0].Command);
+            Assert.Empty(input);
+
+            var bad = packet.PBytes;
+            bad[bad.Length - 1] ^= 0x5A;
+            Assert.Empty(PacketFunctions.PacketListFromBytes(new List<byte>(bad), stats));
+            Assert.Equal(1, stats.FailedCheckSum);
+        }
+
+        [Theory]
+        [InlineData(".smc")]
+        [InlineData(".smcz")]
+        public void SettingsWrittenAndReadBackBySmcFileAccessWithZip(string extension)
+        {
+            var settings = new SMCSettings();
+            settings.SetInstallInformation(InstallInformation.CustomerName, "Harbour Tower", UpdateReason.Gui);
+            settings.setDecimal(KeyName.DemagTime, 7, UpdateReason.Gui);
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + extension);
+            try
+            {
+                var access = new SMCFileAccessWithZip();
+                access.WriteToLocation(settings, file);
+                Assert.True(settings.isSaved);
+
+                var read = new SMCSettings();
+                access.ReadFromLocation(read, file);
+                Assert.Equal("Harbour Tower", read.GetInstallInformation(InstallInformation.CustomerName));
+                Assert.Equal(7m, read.getDecimal(KeyName.DemagTime));
+            }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void RtcDateTimeAndFaultRecordRoundTrip()
+        {
+            var when = new DateTime(2024, 11, 30, 23, 59, 58);
+            Assert.Equal(when, new RTCDateTime(new RTCDateTime(when).bytes5(), 0).GetDateTime());
+
+            var bytes = new byte[] { 0x34, 0x12, (byte)Code1FaultStatus.Failedtoopen, 25, 41, 0, 0, 0, 0 };
+            Array.Copy(new RTCDateTime(when).bytes5(), 0, bytes, 5, 4);
+            var record = new SMCFaultRecordN(bytes, 0);
+            Assert.Equal(0x1234, record.Index);
+            Assert.Equal(Code1FaultStatus.Failedtoopen, record.FaultCode);
+            Assert.Equal(25, record.AmbTemp);
+            Assert.Equal(41, record.CaseTemp);
+            Assert.Equal(when, record.DateTime);
+            Assert.Equal(bytes, record.bytes9);
+            Assert.Equal(bytes, new SMCFaultRecordN(record.ToString()).bytes9);
+            Assert.True(SMCFaultRecordN.isFaultKeyName(record.KeyString));
+        }
+    }
+}
