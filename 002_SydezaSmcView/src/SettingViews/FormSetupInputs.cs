@@ -24,7 +24,7 @@ namespace Sydeza.SmcView.SettingViews
         private readonly Dictionary<CodeInput, ComboBox> functionCombos = new Dictionary<CodeInput, ComboBox>();
         private readonly Dictionary<CodeInput, CheckBox> enabled = new Dictionary<CodeInput, CheckBox>();
         private readonly Dictionary<CodeInput, CheckBox> normallyOpen = new Dictionary<CodeInput, CheckBox>();
-        private readonly ErrorProvider nameErrors = new ErrorProvider();
+        private readonly Label labelRefused = new Label();
 
         public FormSetupInputs(ISMCSettings sett) : base(sett)
         {
@@ -40,8 +40,8 @@ namespace Sydeza.SmcView.SettingViews
                 functionCombos[inp].SelectedIndex = Array.IndexOf(functions, cfg.InputFunction);
                 enabled[inp].Checked = cfg.Enabled;
                 normallyOpen[inp].Checked = cfg.NormallyOpen;
-                nameErrors.SetError(names[inp], string.Empty);
             }
+            labelRefused.Text = string.Empty;
         }
 
         /// <summary>
@@ -60,13 +60,9 @@ namespace Sydeza.SmcView.SettingViews
             if (nameChanged && cfg.Name != names[inp].Text)
             {
                 cfg.Name = names[inp].Text;
-                if (cfg.Name != names[inp].Text)
-                {
-                    nameErrors.SetError(names[inp], "A blank name or the name of a function is not kept: the function's label is used.");
-                    names[inp].Text = cfg.Name;
-                }
-                else
-                    nameErrors.SetError(names[inp], string.Empty);
+                labelRefused.Text = cfg.Name == names[inp].Text ? string.Empty : string.Format(CultureInfo.InvariantCulture,
+                    "Input {0}: a blank name or the name of a function is not kept, the function's label is used.", (int)inp);
+                names[inp].Text = cfg.Name;
             }
             settings.SetInputConfig(inp, cfg, UpdateReason.UserInput);
         }
@@ -102,7 +98,10 @@ namespace Sydeza.SmcView.SettingViews
                 row++;
             }
 
-            nameErrors.ContainerControl = this;
+            labelRefused.AutoSize = true;
+            labelRefused.ForeColor = Color.DarkRed;
+            table.Controls.Add(labelRefused, 0, row);
+            table.SetColumnSpan(labelRefused, 5);
             Controls.Add(table);
             ClientSize = new Size(620, 300);
             Text = "Inputs";

@@ -6,7 +6,7 @@ namespace Sydeza.SmcView.SettingViews
     using System.IO;
     using System.Windows.Forms;
     using Sydeza.SelvoVel;
-    using CommonUtils;
+    using global::CommonUtils;
 
     /// <summary>
     /// This class will export the current history of motion
