@@ -11,7 +11,8 @@ namespace Sydeza.SmcView.ChildViews
 {
   /// <summary>
   /// Shows the inter-SMC data the controller reports and sets its inter-SMC state (none, slave or
-  /// master). While open it asks for the data again each second once the last answer is in.
+  /// master). While open it asks for the data each second, but only once the last request has been
+  /// answered or 5 s have passed.
   /// </summary>
   public class InterSMCControlView : Form
   {
@@ -21,8 +22,8 @@ namespace Sydeza.SmcView.ChildViews
     private TextBox textBoxData = new TextBox { Location = new Point(12, 92), Size = new Size(330, 250), Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical };
     private Timer timerRequest = new Timer { Interval = 1000 };
     /// <summary>
-    /// Seconds since the last request went unanswered. A new request goes only once the answer is
-    /// in or 5 s have passed, so a controller that does not answer is not sent a growing queue.
+    /// Seconds the last request has waited, 0 once answered, so a controller that does not answer
+    /// is not sent a growing queue of requests.
     /// </summary>
     private int ticksWaiting = 0;
 

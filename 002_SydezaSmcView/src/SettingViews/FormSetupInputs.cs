@@ -69,7 +69,7 @@ namespace Sydeza.SmcView.SettingViews
 
         private void InitializeComponent()
         {
-            var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 5, AutoScroll = true, Padding = new Padding(6) };
+            var table = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 5, Padding = new Padding(6) };
             SuspendLayout();
             string[] headers = { "Input", "Name", "Function", "Enabled", "Normally Open" };
             for (int c = 0; c < headers.Length; c++)

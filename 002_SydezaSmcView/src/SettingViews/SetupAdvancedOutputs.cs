@@ -99,7 +99,7 @@ namespace Sydeza.SmcView.SettingViews
             listBoxOutputs.IntegralHeight = false;
             listBoxOutputs.SelectedIndexChanged += (s, e) => { if (!selfChange && listBoxOutputs.SelectedIndex >= 0) FillOutput(); };
 
-            var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3, AutoScroll = true, Padding = new Padding(6) };
+            var table = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 3, Padding = new Padding(6) };
             table.Controls.Add(new Label { Text = "Name", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 0);
             // Names are sent to the unit in 20 bytes; a blank name reads back as the function label.
             textBoxName.MaxLength = 20;

@@ -47,7 +47,7 @@ namespace Sydeza.SmcView.SettingViews
 
         private void InitializeComponent()
         {
-            var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 4, AutoScroll = true, Padding = new Padding(6) };
+            var table = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 4, Padding = new Padding(6) };
             SuspendLayout();
             string[] headers = { "Display", "Description", "On Time", "Off Time" };
             for (int c = 0; c < headers.Length; c++)
@@ -68,6 +68,7 @@ namespace Sydeza.SmcView.SettingViews
                 table.Controls.Add(offTimes[n], 3, n + 1);
             }
             Controls.Add(table);
+            AutoScroll = true;
             ClientSize = new Size(420, 480);
             Text = "Custom Display";
             ResumeLayout(false);

@@ -19,17 +19,28 @@ namespace Sydeza.SmcView.SettingViews
             notesRepo = new InstallNoteRepository(settings);
             grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Date", HeaderText = "Date", FillWeight = 30 });
             grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Note", HeaderText = "Note", FillWeight = 100 });
-            grid.DataSource = notesBS;
-            grid.CellValueChanged += delegate { if (!selfChange) notesRepo.Write(); };
-            grid.UserDeletedRow += delegate { notesRepo.Write(); };
+            grid.CellValueChanged += delegate { WriteNotes(); };
+            grid.UserDeletedRow += delegate { WriteNotes(); };
             Controls.Add(grid);
         }
 
         public override void FillControlValues()
         {
-            // Read replaces the list, so the grid is bound to the new one.
+            // Read replaces the list, so the grid is bound to the new one. The grid is bound only
+            // once the binding source holds the notes, or its columns find no Date and Note.
             notesRepo.Read();
             notesBS.DataSource = notesRepo.Notes;
+            grid.DataSource = notesBS;
+        }
+
+        /// <summary>
+        /// Mono's grid reports a deleted row while it first binds, before the notes are read; the
+        /// empty list must not be written over the stored notes then.
+        /// </summary>
+        private void WriteNotes()
+        {
+            if (!selfChange && grid.DataSource != null)
+                notesRepo.Write();
         }
     }
 }
