@@ -247,6 +247,13 @@ namespace Sydeza.SelvoVel.Communication
             {
                 // Available can be 0, so the next receive may ask for zero bytes.
                 sizeToRec = _Sock.Available;
+                if (size == 0 && sizeToRec == 0)
+                {
+                    // A zero-byte receive that completes with nothing to read: the device closed
+                    // the link, so start connecting again.
+                    SetStatus(CommsStatus.Unconfigured);
+                    return;
+                }
             }
             catch (SocketException ex)
             {

@@ -201,7 +201,7 @@ namespace Sydeza.SmcView.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1,23")]
         public string SocketSettings {
             get {
                 return ((string)(this["SocketSettings"]));
