@@ -52,10 +52,12 @@ namespace Sydeza.SmcView.ChildViews
     /// </summary>
     private void buttonAdd_Click(object sender, EventArgs e)
     {
+      ISmcViewSettings svrSettings = new SmcViewSettings();
+      svrSettings.Load();
       repo.Add(new GeneralNote
       {
         SMCUid = uid,
-        CreateUser = new SmcViewSettings().ServiceName,
+        CreateUser = svrSettings.ServiceName,
         CreateTime = DateTime.Now,
         NoteText = textBoxNote.Text
       });

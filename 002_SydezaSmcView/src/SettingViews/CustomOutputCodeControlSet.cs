@@ -90,15 +90,15 @@ namespace Sydeza.SmcView.SettingViews
                 // Each label's Tag holds the function code set by SetCustomOutputCode or by a
                 // drop, so the code is read from the Tag and not from the displayed text.
                 result.OutputActions[index] = (Code4OutputConfiguration)Functions[index].Tag;
+                result.Nots[index] = Nots[index].Checked;
 
                 // There are sixteen functions but only fifteen operators, one between each pair,
-                // so the last function has no operator or invert value to read.
+                // so the last function has no operator to read.
                 if (index == 15)
                     continue;
 
                 var operationCode = (Code10OutputOperation)Operations[index].Tag;
                 result.OperationCodes[index] = operationCode;
-                result.Nots[index] = Nots[index].Checked;
             }
 
             return result;
