@@ -162,7 +162,7 @@ namespace Sydeza.SmcView.FindSettings
         var inDir = Directory.EnumerateFiles (dir, "*.smc").ToList ();
         var total = (double)inDir.Count;
         var p = 0;
-        foreach (var info in ctx.CachedFileInfos)
+        foreach (var info in ctx.CachedFileInfos.ToList ())
         {
           if (!inDir.Contains (info.FileLocation))
           {
@@ -177,7 +177,9 @@ namespace Sydeza.SmcView.FindSettings
             if (dirFile.LastWriteTime > info.Modified)
             {
               var fsettings = TryToLoad (info.FileLocation);
-              ctx.CachedFileInfos.Add (info);
+              var fresh = CachedSmcFileInfo.Create (fsettings);
+              fresh.Uid = info.Uid;
+              ctx.Entry (info).CurrentValues.SetValues (fresh);
               ctx.SaveChanges ();
             }
           }

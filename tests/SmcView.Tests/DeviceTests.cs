@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Sydeza.SelvoVel;
+using Sydeza.SelvoVel.Communication;
+using Sydeza.SelvoVel.DoorController;
+using Sydeza.SelvoVel.PacketInformation;
+using Sydeza.SelvoVel.SMCCodes;
+using Xunit;
+
+namespace SmcView.Tests
+{
+    /// <summary>
+    /// The controller jobs against the simulator, through DoorControl and a communicator joined as
+    /// MainCont joins them.
+    /// </summary>
+    public class DeviceTests : IDisposable
+    {
+        const string SimUid = "534D43102A17";
+
+        readonly Simulator sim = new Simulator();
+        readonly DoorControl dc = new DoorControl();
+        readonly List<Packet> acked = new List<Packet>();
+        int statusCount;
+        bool uidReceived;
+        SMCUniqueID changedUid;
+        TransferProgress? bundleEnd;
+
+        public DeviceTests()
+        {
+            dc.SMCUIDChanged += (s, e) => changedUid = e.Uid;
+            dc.UniqueIdReceived += (s, e) => uidReceived = true;
+            dc.EventSMCStatusUpdated += (s, e) => Interlocked.Increment(ref statusCount);
+            dc.PacketSent += (s, e) =>
+            {
+                if (e.Status == PacketSentStatus.Success)
+                {
+                    lock (acked) acked.Add(e.SentPacket);
+                }
+            };
+            dc.PacketBundleTransfer += (s, e) =>
+            {
+                if (e.BundleProgress == TransferProgress.Success || e.BundleProgress == TransferProgress.Failed)
+                {
+                    bundleEnd = e.BundleProgress;
+                }
+            };
+        }
+
+        public void Dispose()
+        {
+            if (dc.comms != null)
+            {
+                dc.comms.Close();
+            }
+            dc.Dispose();
+            sim.Dispose();
+        }
+
+        SocketCommunicator Socket()
+        {
+            var sc = new SocketCommunicator();
+            // The constructor names another address: replace it before the first connect attempt.
+            sc.SocketSettings = "127.0.0.1," + sim.Port;
+            sc.PingConnected = true;
+            return sc;
+        }
+
+        void Connect(ICommunicate link)
+        {
+            dc.comms = link;
+            Ui.WaitFor(() => link.Status == CommsStatus.Connected && uidReceived, 10);
+        }
+
+        object V(string key)
+        {
+            return dc.SmcSettings.getValue(key).Data;
+        }
+
+        long N(string key)
+        {
+            return Convert.ToInt64(V(key));
+        }
+
+        string S(string key)
+        {
+            return ((string)V(key)).Trim();
+        }
+
+        int Acked(byte header, byte command)
+        {
+            lock (acked) return acked.Count(p => p.Header == header && p.Command == command);
+        }
+
+        TransferProgress? Transfer(TransferType type)
+        {
+            bundleEnd = null;
+            dc.StartBundleTransfer(type);
+            Ui.WaitFor(() => bundleEnd != null, 10);
+            return bundleEnd;
+        }
+
+        void RequestStatus()
+        {
+            int before = statusCount;
+            dc.RequestStatus();
+            Ui.WaitFor(() => statusCount > before, 5);
+        }
+
+        void AssertConnectsWithIdAndStatus(ICommunicate link)
+        {
+            Connect(link);
+            Assert.Equal(SimUid, changedUid?.ToString());
+            Assert.Equal(SimUid, V("UniqueID"));
+            RequestStatus();
+            Assert.Equal(3, N("TotalNumberOfFaults"));
+            Assert.Equal(1000, N("DoorSize"));
+            Assert.Equal(610, N("StatusMotorVoltage"));
+            Assert.InRange(((DateTime)V("StatusRTCDateTime") - DateTime.Now).TotalSeconds, -5, 5);
+        }
+
+        [Fact]
+        public void SocketConnectsAndGetsIdAndStatus()
+        {
+            var sc = Socket();
+            var states = new List<CommsStatus>();
+            sc.RaiseCommsEvent += (s, e) =>
+            {
+                lock (states) states.Add(e.Status);
+            };
+            AssertConnectsWithIdAndStatus(sc);
+            lock (states) Assert.Equal(new[] { CommsStatus.Searching, CommsStatus.Connected }, states.Take(2).ToArray());
+        }
+
+        [Fact]
+        public void RetrieveAllFillsSettingsWithTheControllersValues()
+        {
+            Connect(Socket());
+            Assert.Equal(TransferProgress.Success, Transfer(TransferType.RequestAll));
+            Assert.Equal(512, N("SMCFirmwareBuild"));
+            Assert.Equal(1000, N("FixedLearnSize"));
+            Assert.Equal(6000, N("CascadeMaxSpeed"));
+            Assert.Equal(25310, N("CyclesSinceInstall"));
+            Assert.Equal("Disable Sensors", S("input2Name"));
+            Assert.Equal("Harbour View Hotel", dc.SmcSettings.GetInstallInformation(InstallInformation.CustomerName));
+            Assert.Equal("SMC-0042-1187", S("InstNotesSMCSerialNumber"));
+            var faults = dc.SmcSettings.FaultRecords.ToList();
+            Assert.Equal(new[] { Code1FaultStatus.FailedClose, Code1FaultStatus.ForceApplied, Code1FaultStatus.OverTemp },
+                faults.Select(f => f.FaultCode).ToArray());
+            Assert.Equal(new byte[] { 19, 21, 24 }, faults.Select(f => f.AmbTemp));
+            Assert.InRange((faults[2].DateTime - DateTime.Now.AddDays(-2).AddMinutes(-17)).TotalMinutes, -1, 1);
+        }
+
+        [Fact]
+        public void UploadedValuesComeBackOnDownload()
+        {
+            Connect(Socket());
+            Assert.Equal(TransferProgress.Success, Transfer(TransferType.RequestAll));
+            dc.SmcSettings.setValue("input3Name", new Metadata<string>("Card Reader"), UpdateReason.Gui);
+            dc.SmcSettings.SetInstallInformation(InstallInformation.CustomerName, "Test Customer", UpdateReason.Gui);
+            Assert.Equal(TransferProgress.Success, Transfer(TransferType.SendAll));
+
+            dc.SmcSettings.setValue("input3Name", new Metadata<string>("Changed Here"), UpdateReason.Gui);
+            dc.SmcSettings.SetInstallInformation(InstallInformation.CustomerName, "Changed Here", UpdateReason.Gui);
+            Assert.Equal(TransferProgress.Success, Transfer(TransferType.RequestAll));
+            Assert.Equal("Card Reader", S("input3Name"));
+            Assert.Equal("Test Customer", dc.SmcSettings.GetInstallInformation(InstallInformation.CustomerName));
+        }
+
+        [Fact]
+        public void ResetFaultsAndSetClockAreAckedAndShowInStatus()
+        {
+            Connect(Socket());
+            RequestStatus();
+            Assert.Equal(3, N("TotalNumberOfFaults"));
+
+            dc.ActionZeroFunction(CodeActionZero.ResetFaultRecords);
+            Ui.WaitFor(() => Acked(0xF9, (byte)CodeActionZero.ResetFaultRecords) == 1, 5);
+            RequestStatus();
+            Assert.Equal(0, N("TotalNumberOfFaults"));
+
+            var set = new DateTime(2030, 1, 2, 3, 4, 5);
+            dc.SetRTCToDateTime(set);
+            Ui.WaitFor(() => Acked(0xFA, 0xD3) == 1, 5);
+            RequestStatus();
+            Assert.InRange(((DateTime)V("StatusRTCDateTime") - set).TotalSeconds, -5, 5);
+
+            dc.SetRTCToNow();
+            Ui.WaitFor(() => Acked(0xFA, 0xD3) == 2, 5);
+            RequestStatus();
+            Assert.InRange(((DateTime)V("StatusRTCDateTime") - DateTime.Now).TotalSeconds, -5, 5);
+        }
+
+        [Fact]
+        public void ContinuousDataArrivesUntilStopped()
+        {
+            Connect(Socket());
+            int records = 0;
+            dc.ContTwoReceived += (s, e) => Interlocked.Add(ref records, e.DataList.Count);
+            dc.SendTransContData(true);
+            Ui.WaitFor(() => records >= 9, 5);
+
+            dc.SendTransContData(false);
+            Thread.Sleep(1000);
+            int stopped = records;
+            Thread.Sleep(1000);
+            Assert.Equal(stopped, records);
+        }
+
+        [Fact]
+        public void LinkDropsWithTheControllerAndComesBackWithIt()
+        {
+            var sc = Socket();
+            Connect(sc);
+            sim.Kill();
+            Ui.WaitFor(() => sc.Status != CommsStatus.Connected, 5);
+
+            sim.Restart();
+            Ui.WaitFor(() => sc.Status == CommsStatus.Connected, 12);
+            RequestStatus();
+        }
+
+        [Fact]
+        public void FtdiListsOpensAndTalksToTheController()
+        {
+            Environment.SetEnvironmentVariable("FTD2XX_SIM", "127.0.0.1:" + sim.Port);
+            try
+            {
+                var ftdi = new FTDICommunicator();
+                Assert.Single(ftdi.PortList);
+                ftdi.PingConnected = true;
+                AssertConnectsWithIdAndStatus(ftdi);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("FTD2XX_SIM", null);
+            }
+        }
+    }
+}
