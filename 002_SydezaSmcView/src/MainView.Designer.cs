@@ -1670,6 +1670,7 @@ namespace Sydeza.SmcView
             this.toolStripMenuItemChangeone,
             this.serviceToolStripMenuItem,
             this.toolStripMenuItem9,
+            new System.Windows.Forms.ToolStripMenuItem("Inter SMC", null, (s, e) => mainControl.ChildForms.ShowiscView()),
             this.toolStripSeparator8,
             this.toolStripMenuItemComapre,
             this.toolStripMenuItemData});
