@@ -57,7 +57,8 @@ namespace Sydeza.SelvoVel
 
 
         /// <summary>
-        /// Read from File system
+        /// Read from File system. FileLocation is set only when the file held settings, so it stays
+        /// empty for a file that is not a settings file.
         /// </summary>
         /// <param name="settings">The target device settings</param>
         /// <param name="fileLocation">The location on disk</param>
@@ -69,8 +70,7 @@ namespace Sydeza.SelvoVel
                 // branch and the call returns without loading anything.
                 if (fi.Extension == _Extsmc)
                 {
-                    readXML(fileLocation, settings);
-                    LoadedSettings(settings, fileLocation);
+                    if (readXML(fileLocation, settings)) LoadedSettings(settings, fileLocation);
                 }
 
                 if (fi.Extension == _ExtSmcZip)
@@ -94,8 +94,7 @@ namespace Sydeza.SelvoVel
                                         // must be rewound before the XML reader can see any
                                         // content.
                                         unZippedStream.Seek(0, SeekOrigin.Begin);
-                                        readXMLFromStream(unZippedStream, settings);
-                                        LoadedSettings(settings, fileLocation);
+                                        if (readXMLFromStream(unZippedStream, settings)) LoadedSettings(settings, fileLocation);
                                     }
                                 } // end clause for testing if file within zip is smc
 
@@ -495,12 +494,12 @@ namespace Sydeza.SelvoVel
             }
             inReader.Close();
 
-            if (loaded)
+            // XML without a DataList is not a settings file, and nothing is read from it.
+            if (loaded && readDoc.SelectSingleNode("//DataList") != null)
             {
                 XmlNode docRoot = readDoc.DocumentElement;
                 XmlNode nlnodes = docRoot.SelectSingleNode("//DataList");
 
-                // possible nulllistexception thrown from here if loading a malformed or empty document
                 foreach (XmlNode node in nlnodes.ChildNodes)
                 {
                     string k = node.Name;

@@ -309,32 +309,28 @@ namespace Sydeza.SelvoVel {
                 // stored type, such as string or DateTime, is silently left unchanged.
                 switch (t.ToString()) {
                     case ("System.Byte"):
-                        // Uses a modulus, not a clamp: 300 becomes 45, and 255 itself becomes 0,
-                        // so a value is never equal to the divisor. A negative input keeps its
-                        // sign after the modulus and makes Convert.ToByte throw an
-                        // OverflowException.
-                        setValue(key, new Metadata<byte>(Convert.ToByte(val % 255)), reason);
+                        // Uses a modulus, not a clamp: 300 becomes 44, while 0 to 255 are kept. A
+                        // negative input keeps its sign after the modulus and makes
+                        // Convert.ToByte throw an OverflowException.
+                        setValue(key, new Metadata<byte>(Convert.ToByte(val % 256)), reason);
                         break;
                     case ("System.Int16"):
-                        // 32767 itself becomes 0 and 40000 becomes 7233. A negative value stays
-                        // negative and fits, so it passes through unchanged when its magnitude is
-                        // below 32767.
-                        setValue(key, new Metadata<Int16>(Convert.ToInt16(val % 32767)), reason);
+                        // 40000 becomes 7232. A value keeps its sign, so -32768 itself becomes 0.
+                        setValue(key, new Metadata<Int16>(Convert.ToInt16(val % 32768)), reason);
                         break;
                     case ("System.UInt16"):
-                        // 65535 itself becomes 0. A negative input, or one that rounds up to
-                        // 65535, makes Convert.ToUInt16 throw.
-                        setValue(key, new Metadata<UInt16>(Convert.ToUInt16(val % 65535)), reason);
+                        // 70000 becomes 4464. A negative input, or one that rounds up to 65536,
+                        // makes Convert.ToUInt16 throw.
+                        setValue(key, new Metadata<UInt16>(Convert.ToUInt16(val % 65536)), reason);
                         break;
                     case ("System.Int32"):
-                        // Int32.MaxValue itself becomes 0. Convert.ToInt32 rounds any fractional
+                        // Int32.MinValue itself becomes 0. Convert.ToInt32 rounds any fractional
                         // part to the nearest even integer.
-                        setValue(key, new Metadata<Int32>(Convert.ToInt32(val % Int32.MaxValue)), reason);
+                        setValue(key, new Metadata<Int32>(Convert.ToInt32(val % ((decimal)Int32.MaxValue + 1))), reason);
                         break;
                     case ("System.UInt32"):
-                        // UInt32.MaxValue itself becomes 0. A negative input makes
-                        // Convert.ToUInt32 throw.
-                        setValue(key, new Metadata<UInt32>(Convert.ToUInt32(val % UInt32.MaxValue)), reason);
+                        // A negative input makes Convert.ToUInt32 throw.
+                        setValue(key, new Metadata<UInt32>(Convert.ToUInt32(val % ((decimal)UInt32.MaxValue + 1))), reason);
                         break;
                 }
 
@@ -602,6 +598,7 @@ namespace Sydeza.SelvoVel {
                 ResetValue("CascadeMaxSpeed", new Metadata<ushort>(6000));
                 ResetValue("CascadeMinSpeed", new Metadata<ushort>(250));
                 ResetValue("CascadeParameterA", new Metadata<ushort>(0x1f4));
+                ResetValue("CascadeParameterB", new Metadata<ushort>(0x00));
 
                 ResetValue("Cascade_A6_18_u16", new Metadata<ushort>(0x00)); //not supported in DCU.
                 ResetValue("Cascade_A6_20_u16", new Metadata<ushort>(0x00)); //not supported in DCU.
@@ -649,6 +646,7 @@ namespace Sydeza.SelvoVel {
                 ResetValue("CascadeCurrentKpSecondary", new Metadata<ushort>(0));
                 ResetValue("CascadeMinimumPWMSecondary", new Metadata<byte>(0x18));
                 ResetValue("CascadeMinimumIrefSecondary", new Metadata<byte>(3));
+                ResetValue("CascadeControlFlagSecondary", new Metadata<byte>(0x16));
                 ResetValue("CascadeSetIrefSecondary", new Metadata<byte>(0x0A));
                 ResetValue("CascadeMaxSpeedSecondary", new Metadata<ushort>(6000));
                 ResetValue("CascadeMinSpeedSecondary", new Metadata<ushort>(250));

@@ -11,7 +11,7 @@ namespace Sydeza.SelvoVel
 		MovementGraphView, Inputs, Faults, Status, OverView,Debug, OutputsAdvanced, CustomDisplayOption,CustomOutputFunction,InstallNotesOnly,
 		ContDataView, ActionSettings, AccessModes, LearnSettings,NodeNewStatus,Movement3Control,Frankenstein,Movement3Profile,Movement2Secondary,
 		/// <summary>
-		/// The view a newly opened settings tab is set to. No panel is built for it.
+		/// The view a newly opened settings tab is set to. It shows the install page.
 		/// </summary>
 		Main,
 		/// <summary>

@@ -303,8 +303,8 @@ namespace Sydeza.SmcView
         // returns true if all settings are saved
         private bool CheckSettingsUploaded()
         {
-            // if registered ignore
-            if (programSettings.Registerd) return true;
+            // if not registered ignore: uploading is for registered users only
+            if (!programSettings.Registerd) return true;
 
             // if the controller is connected
             if (doorCont.comms.Status == CommsStatus.Connected)
@@ -688,7 +688,7 @@ namespace Sydeza.SmcView
         {
             // Logs only at the start and end stages. The Idle and Communicating progress updates
             // are not logged, which keeps the log short.
-            if (!(e.BundleProgress != TransferProgress.Idle &&
+            if ((e.BundleProgress != TransferProgress.Idle &&
                 e.BundleProgress != TransferProgress.Communicating) ||
                 e.BundleProgress == TransferProgress.Complete)
                 {
@@ -773,6 +773,13 @@ namespace Sydeza.SmcView
 
                 ISMCFileAccess fileAc = new SMCFileAccessWithZip();
                 fileAc.ReadFromLocation(newItem, fileLocation);
+                // The reader leaves FileLocation empty when the file held no settings.
+                if (newItem.FileLocation.Length == 0)
+                {
+                    MessageBox.Show(String.Format(CultureInfo.InvariantCulture, "{0} is not a SMC settings file.", fileLocation),
+                      "SMCView", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return null;
+                }
                 AddToRecentlyOpened(fileLocation);
                 AddSettings(newItem, SettingsChange.Loaded);
 
@@ -1125,17 +1132,9 @@ namespace Sydeza.SmcView
                 {
                     Export.HtmlExport exHtml = new HtmlExport(sets, file);
                     exHtml.Export();
-                    try
-                    {
-                        Process.Start(file);
-                    }
-                    catch (Exception exce)
-                    {
-                        // System exceptions from opening the exported file are rethrown. Others
-                        // are logged, and the export file itself is kept.
-                        if (exce is SystemException) throw;
-                        ErrorLogging.Exception("Failed to start" + file, exce);
-                    }
+                    // A failure to open the page (no program for .html) is logged, and the export
+                    // file itself is kept.
+                    SystemRun.SafeStart(file);
                 }
             }
         }
@@ -1191,9 +1190,9 @@ namespace Sydeza.SmcView
 
         public void SettingsReload(ISMCSettings settings)
         {
-            // Reads with the plain file access rather than the zip access used by OpenFile, and
-            // copies the configuration into the existing object so views keep their reference.
-            ISMCFileAccess fileAc = new SMCFileAccess();
+            // Reads with the same zip-aware access as OpenFile, and copies the configuration into
+            // the existing object so views keep their reference.
+            ISMCFileAccess fileAc = new SMCFileAccessWithZip();
             ISMCSettings tempSettings = new SMCSettings();
             fileAc.ReadFromLocation(tempSettings, settings.FileLocation);
 

@@ -230,10 +230,12 @@ namespace Sydeza.SmcView
             SettingViews.SMCSettingsView nv = new SettingViews.SMCSettingsView(x);
             nv.ViewChanged += new EventHandler<EventArgs>(nv_ViewChanged);
             SMCSet y = new SMCSet(x, tPage, nv);
-            nv.SelectedView = SettingsViews.Main;
 
             tControl.TabPages.Add(tPage);  //to the end
             embedFormToPanel(nv, tPage);
+            // The page is chosen once the view is embedded: under Mono, showing a view that
+            // already holds a page fires Leave on that page's empty text boxes, which write "".
+            nv.SelectedView = SettingsViews.Main;
             tControl.SelectedTab = tPage;
             OpenSMCSets.Add(y);
             AddToRecentFilesList();
@@ -1139,9 +1141,10 @@ namespace Sydeza.SmcView
                     if (tabPageCurrentIndex == index) return;
                     this.SuspendLayout();
                     tabControlView.SuspendLayout();
-                    TabPage itemCopy = tabControlView.TabPages[index];
-                    tabControlView.TabPages[index] = hoveringTabPage;
-                    tabControlView.TabPages[tabPageCurrentIndex] = itemCopy;
+                    // Moved by Remove and Insert: under Mono, storing a page through the TabPages
+                    // indexer removes the page that was at that index, so a swap lost a tab.
+                    tabControlView.TabPages.Remove(hoveringTabPage);
+                    tabControlView.TabPages.Insert(index, hoveringTabPage);
                     tabControlView.SelectedIndex = index;
                     tabControlView.ResumeLayout();
                     this.ResumeLayout();

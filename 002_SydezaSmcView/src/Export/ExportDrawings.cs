@@ -56,8 +56,9 @@ namespace Sydeza.SmcView.Export
         }
         catch (Exception exception)
         {
-          // SystemException types are rethrown; only other exceptions are logged.
-          if (exception is SystemException) throw;
+          // A viewer that cannot be started (Win32Exception) is logged; other SystemException
+          // types are rethrown.
+          if (exception is SystemException && !(exception is System.ComponentModel.Win32Exception)) throw;
           ErrorLogging.Exception ("Failed to start " + FileName, exception);
         }
       }

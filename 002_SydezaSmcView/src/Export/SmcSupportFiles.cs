@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.IO;
 using Sydeza.SmcView.Properties;
 
@@ -16,7 +15,7 @@ namespace Sydeza.SmcView.Export
     {
       var folder = new SmcViewSettings().ExportsFolder;
       File.WriteAllBytes(Path.Combine(folder, "SMC_V2_2_15_514.mot"), Resources.SMC_V2_2_15_514);
-      Process.Start(folder);
+      SystemRun.SafeStart(folder);
     }
   }
 }

@@ -185,7 +185,7 @@ namespace Sydeza.SmcView.FindSettings
           }
           // Percentages are based on the file count in the folder; cached rows for deleted files
           // also advance p, so values can pass 100, which the progress handler clamps.
-          worker.ReportProgress ((int)((100 * p++) / total));
+          worker.ReportProgress ((int)((100 * ++p) / total));
         }
 
         foreach (var file in inDir)
@@ -194,7 +194,7 @@ namespace Sydeza.SmcView.FindSettings
           var cachedInfo = CachedSmcFileInfo.Create (fsettings);
           ctx.CachedFileInfos.Add (cachedInfo);
           ctx.SaveChanges ();
-          worker.ReportProgress ((int)((100 * p++) / total));
+          worker.ReportProgress ((int)((100 * ++p) / total));
         }
 
       }

@@ -71,7 +71,6 @@ namespace Sydeza.SmcView.SettingViews
             dataGridViewAll.Dock = DockStyle.Fill;
             dataGridViewAll.AllowUserToAddRows = false;
             dataGridViewAll.AllowUserToDeleteRows = false;
-            dataGridViewAll.RowHeadersVisible = false;
             dataGridViewAll.Columns.Add("Key", "Key");
             dataGridViewAll.Columns.Add("Type", "Type");
             dataGridViewAll.Columns.Add("Value", "Value");
@@ -81,6 +80,8 @@ namespace Sydeza.SmcView.SettingViews
             dataGridViewAll.Columns[1].ReadOnly = true;
             dataGridViewAll.Columns[2].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             dataGridViewAll.CellValidating += dataGridViewAll_CellValidating;
+            // A refused edit left with Escape takes its message away too.
+            dataGridViewAll.CellEndEdit += (s, e) => dataGridViewAll.Rows[e.RowIndex].ErrorText = string.Empty;
             dataGridViewAll.CellValueChanged += dataGridViewAll_CellValueChanged;
             Controls.Add(dataGridViewAll);
             ClientSize = new Size(600, 450);
