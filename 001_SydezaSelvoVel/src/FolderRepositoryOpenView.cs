@@ -8,7 +8,8 @@ namespace Sydeza.SelvoVel
 {
     /// <summary>
     /// Open dialog of a folder repository: lists the repository's entries (refreshed when the
-    /// dialog loads) and, on OK, gives the repository ids of the selected rows in ToOpen.
+    /// dialog loads), shows a preview of the current entry and, on OK, gives the repository ids of
+    /// the selected rows in ToOpen.
     /// </summary>
     public class FolderRepositoryOpenView : Form
     {
@@ -20,25 +21,29 @@ namespace Sydeza.SelvoVel
         private readonly DataTable table;
         private readonly string idColumn;
         private readonly Action refresh;
+        private readonly Func<int, Bitmap> preview;
         private DataGridView dataGridView;
+        private PictureBox pictureBoxPreview;
         private Button buttonOK;
         private Button buttonCancel;
 
         public List<int> ToOpen { get; private set; }
 
         public FolderRepositoryOpenView(FolderRepository repository)
-            : this(repository.RepositoryTable, repository.colRepoId, repository.RefreshRepository)
+            : this(repository.RepositoryTable, repository.colRepoId, repository.RefreshRepository, repository.GetPreviewForRepoID)
         {
         }
 
         /// <summary>
-        /// table holds one row per entry with its repository id in idColumn; refresh refills it.
+        /// table holds one row per entry with its repository id in idColumn; refresh refills it;
+        /// preview draws the entry of a repository id.
         /// </summary>
-        protected FolderRepositoryOpenView(DataTable table, string idColumn, Action refresh)
+        protected FolderRepositoryOpenView(DataTable table, string idColumn, Action refresh, Func<int, Bitmap> preview)
         {
             this.table = table;
             this.idColumn = idColumn;
             this.refresh = refresh;
+            this.preview = preview;
             this.ToOpen = new List<int>();
             InitializeComponent();
         }
@@ -67,6 +72,15 @@ namespace Sydeza.SelvoVel
             }
         }
 
+        private void dataGridView_SelectionChanged(object sender, EventArgs e)
+        {
+            DataRowView item = dataGridView.CurrentRow == null ? null : dataGridView.CurrentRow.DataBoundItem as DataRowView;
+            if (item == null) return;
+            // The preview bitmap belongs to the dialog, so the one it replaces is disposed.
+            if (pictureBoxPreview.Image != null) pictureBoxPreview.Image.Dispose();
+            pictureBoxPreview.Image = preview((int)item[idColumn]);
+        }
+
         private void dataGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0)
@@ -78,7 +92,9 @@ namespace Sydeza.SelvoVel
             this.dataGridView = new DataGridView();
             this.buttonOK = new Button();
             this.buttonCancel = new Button();
+            this.pictureBoxPreview = new PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxPreview)).BeginInit();
             this.SuspendLayout();
             // 
             // dataGridView
@@ -96,6 +112,17 @@ namespace Sydeza.SelvoVel
             this.dataGridView.Size = new Size(560, 300);
             this.dataGridView.TabIndex = 0;
             this.dataGridView.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridView_CellDoubleClick);
+            this.dataGridView.SelectionChanged += new EventHandler(this.dataGridView_SelectionChanged);
+            // 
+            // pictureBoxPreview
+            // 
+            this.pictureBoxPreview.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.pictureBoxPreview.BorderStyle = BorderStyle.FixedSingle;
+            this.pictureBoxPreview.Location = new Point(584, 12);
+            this.pictureBoxPreview.Name = "pictureBoxPreview";
+            this.pictureBoxPreview.Size = new Size(320, 225);
+            this.pictureBoxPreview.SizeMode = PictureBoxSizeMode.Zoom;
+            this.pictureBoxPreview.TabStop = false;
             // 
             // buttonOK
             // 
@@ -124,8 +151,9 @@ namespace Sydeza.SelvoVel
             // 
             this.AcceptButton = this.buttonOK;
             this.CancelButton = this.buttonCancel;
-            this.ClientSize = new Size(584, 357);
+            this.ClientSize = new Size(916, 357);
             this.Controls.Add(this.dataGridView);
+            this.Controls.Add(this.pictureBoxPreview);
             this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.buttonCancel);
             this.Name = "FolderRepositoryOpenView";
@@ -133,6 +161,7 @@ namespace Sydeza.SelvoVel
             this.Text = "Open Settings";
             this.Load += new EventHandler(this.FolderRepositoryOpenView_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxPreview)).EndInit();
             this.ResumeLayout(false);
         }
     }

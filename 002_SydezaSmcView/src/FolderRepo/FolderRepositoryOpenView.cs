@@ -7,7 +7,7 @@ namespace Sydeza.SmcView.FolderRepo
     public class FolderRepositoryOpenView : Sydeza.SelvoVel.FolderRepositoryOpenView
     {
         public FolderRepositoryOpenView(FolderSearch search)
-            : base(search.RepositoryTable, search.colRepoId, search.RefreshRepository)
+            : base(search.RepositoryTable, search.colRepoId, search.RefreshRepository, search.GetPreviewForRepoID)
         {
         }
     }
