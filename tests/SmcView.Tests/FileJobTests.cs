@@ -20,7 +20,7 @@ namespace SmcView.Tests
     public class FileJobTests
     {
         /// <summary>The settings cache needs SQLite.Interop, which is served for x86_64 only.</summary>
-        class DatabaseFactAttribute : FactAttribute
+        internal class DatabaseFactAttribute : FactAttribute
         {
             public DatabaseFactAttribute()
             {

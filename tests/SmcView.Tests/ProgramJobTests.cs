@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Sydeza.SmcView;
 using Sydeza.SmcView.Export;
+using Sydeza.SmcView.GeneralNotes;
 using Xunit;
 
 namespace SmcView.Tests
@@ -84,6 +85,17 @@ namespace SmcView.Tests
             Assert.True(File.Exists(drawing) && File.Exists(firmware));
             File.Delete(drawing);
             File.Delete(firmware);
+        }
+
+        [FileJobTests.DatabaseFact]
+        public void ANoteAddedIsFoundAgainByItsUnitsIdThroughTheDatabase()
+        {
+            var repo = GeneralNoteRepositoryFactory.Repository;
+            var uid = System.Guid.NewGuid().ToString("N").Substring(0, 12).ToUpperInvariant();
+            repo.Add(new GeneralNote { SMCUid = uid, CreateUser = "tester", NoteText = "Closer arm replaced" });
+            repo.SubmitQuery(new NoteQuery(uid));
+            Ui.WaitFor(() => repo.Results.Any(n => n.SMCUid == uid));
+            Assert.Equal("Closer arm replaced", repo.Results.Single(n => n.SMCUid == uid).NoteText);
         }
     }
 }
