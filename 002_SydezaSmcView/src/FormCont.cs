@@ -843,6 +843,8 @@ namespace Sydeza.SmcView
             // Continuous transmission is turned off on close, since no handler drains the data
             // once this form has gone.
             doorControl.SendTransContData(false);
+            doorControl.ContTwoReceived -= adc_ContTwoReceived;
+            doorControl.EventSMCStatusUpdated -= adc_EventSMCStatusUpdated;
         }
     }
 }

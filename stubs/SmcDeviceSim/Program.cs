@@ -65,6 +65,8 @@ namespace SmcDeviceSim
         ushort cyclesSinceService;
         uint cyclesSinceInstall, powerOnTime, distance;
         DateTime faultsReset, lastService;
+        byte interSmcState;
+        ushort interSmcCounter;
 
         public Device()
         {
@@ -102,6 +104,7 @@ namespace SmcDeviceSim
             distance = 40211;
             faultsReset = now.AddDays(-200);
             lastService = now.AddDays(-90);
+            interSmcState = 0;
             streaming = false;
         }
 
@@ -323,6 +326,12 @@ namespace SmcDeviceSim
                 case 0xE5:
                     index = data.Length >= 2 ? BitConverter.ToUInt16(data, 0) : 0;
                     break;
+                case 0xE9:
+                    // Inter-SMC data (InterSMCDataFactory layout): state, motor states and PWM
+                    // values, change and function counts, link bytes, the last command received
+                    // from the other controller (none here: no other controller), counter.
+                    interSmcCounter++;
+                    return new Out().B(interSmcState).Zeros(27).U16(interSmcCounter).ToArray();
             }
             return blocks.TryGetValue(Key(cmd, index), out block) ? block : null;
         }
@@ -496,6 +505,10 @@ namespace SmcDeviceSim
                     break;
                 case 0xE6:
                     streaming = false;
+                    break;
+                case 0xE9:
+                    // Inter-SMC state: none, slave or master.
+                    interSmcState = data[0];
                     break;
                 case 0xEF:
                     FirstData();
