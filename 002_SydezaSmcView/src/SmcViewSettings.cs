@@ -234,7 +234,9 @@ namespace Sydeza.SmcView
         {
             get
             {
-                return Properties.Settings.Default.SocketSettings;
+                // Mono saves a setting left at its default as an empty value: read that as the default.
+                string soc = Properties.Settings.Default.SocketSettings;
+                return soc.Length == 0 ? (string)Properties.Settings.Default.Properties["SocketSettings"].DefaultValue : soc;
             }
             set
             {

@@ -35,7 +35,7 @@ namespace Sydeza.SelvoVel.Communication
         /// </summary>
         public SocketCommunicator()
         {
-            _Ipa = IPAddress.Loopback;
+            _Ipa = new IPAddress(new byte[] { 10, 0, 0, 110 });
             _Port = 23;
             ReceiveFrom_Callback = new AsyncCallback(ProcessCallBack);
             SendFrom_Callback = new AsyncCallback(SendToCallBack);
