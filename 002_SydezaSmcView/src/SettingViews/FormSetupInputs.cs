@@ -17,9 +17,10 @@ namespace Sydeza.SmcView.SettingViews
     {
         /// <summary>
         /// The function codes in the order of InputFunctionLabelFactory.GetList, which is the
-        /// order of the combo items.
+        /// order of the combo items, up to NoAction: the codes after it are the app's own and
+        /// have no SMC function.
         /// </summary>
-        private readonly Code3InputFunction[] functions = (Code3InputFunction[])Enum.GetValues(typeof(Code3InputFunction));
+        private readonly Code3InputFunction[] functions = ((Code3InputFunction[])Enum.GetValues(typeof(Code3InputFunction))).Where(f => f <= Code3InputFunction.NoAction).ToArray();
         private readonly Dictionary<CodeInput, TextBox> names = new Dictionary<CodeInput, TextBox>();
         private readonly Dictionary<CodeInput, ComboBox> functionCombos = new Dictionary<CodeInput, ComboBox>();
         private readonly Dictionary<CodeInput, CheckBox> enabled = new Dictionary<CodeInput, CheckBox>();
@@ -75,7 +76,7 @@ namespace Sydeza.SmcView.SettingViews
             for (int c = 0; c < headers.Length; c++)
                 table.Controls.Add(new Label { Text = headers[c], AutoSize = true, Font = new Font(Font, FontStyle.Bold) }, c, 0);
 
-            string[] functionNames = new InputFunctionLabelFactory().GetList().Select(l => l.Name).ToArray();
+            string[] functionNames = new InputFunctionLabelFactory().GetList().Take(functions.Length).Select(l => l.Name).ToArray();
             int row = 1;
             foreach (CodeInput inp in InputConfig.Indices)
             {
