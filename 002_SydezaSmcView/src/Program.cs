@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
@@ -97,6 +98,18 @@ namespace Sydeza.SmcView
 
         private static void RunFirstInstance(string[] args)
         {
+            IpcChannel channel;
+            try
+            {
+                channel = new IpcChannel(ChannelName);
+            }
+            catch (Exception ex) when (ex is TargetInvocationException || ex is RemotingException)
+            {
+                // A running instance holds the channel's name (Mono does not share the named mutex
+                // between processes), so this launch hands its arguments on instead.
+                RunSecondInstance(args);
+                return;
+            }
             msg = "First Instance";
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
@@ -104,7 +117,6 @@ namespace Sydeza.SmcView
             // Activation data wins over the command line when both are present.
             mainControl = new MainCont(GetArguments ?? args);
 
-            var channel = new IpcChannel(ChannelName);
             // Secured where the channel allows it; Mono's IpcChannel does not. The object cast
             // keeps the compiler from folding the test to a null check.
             ChannelServices.RegisterChannel(channel, (object)channel is ISecurableChannel);

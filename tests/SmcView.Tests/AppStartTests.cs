@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Runtime.Remoting;
@@ -50,6 +51,22 @@ namespace SmcView.Tests
                     var first = (ISingleInstance)Activator.GetObject(typeof(ISingleInstance), "ipc://SMCView2IpcChannel/SMCView2RemoteObject");
                     first.ProcessArguments(new[] { file });
                     Ui.WaitFor(() => main.OpenSettings.Any(s => s.FileLocation == file));
+
+                    // A second start of the program, whose mutex Mono does not share, hands its
+                    // file over the same channel.
+                    var second = SavedFile("Pier Five");
+                    using (var start = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(MainCont).Assembly.Location + "\" \"" + second + "\"") { UseShellExecute = false }))
+                    {
+                        try
+                        {
+                            Ui.WaitFor(() => main.OpenSettings.Any(s => s.FileLocation == second));
+                            Assert.True(start.WaitForExit(10000));
+                        }
+                        finally
+                        {
+                            if (!start.HasExited) start.Kill();
+                        }
+                    }
                 }
                 finally { ChannelServices.UnregisterChannel(channel); }
             });
