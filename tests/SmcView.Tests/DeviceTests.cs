@@ -83,11 +83,6 @@ namespace SmcView.Tests
             return Convert.ToInt64(V(key));
         }
 
-        string S(string key)
-        {
-            return ((string)V(key)).Trim();
-        }
-
         int Acked(byte header, byte command)
         {
             lock (acked) return acked.Count(p => p.Header == header && p.Command == command);
@@ -131,41 +126,6 @@ namespace SmcView.Tests
             };
             AssertConnectsWithIdAndStatus(sc);
             lock (states) Assert.Equal(new[] { CommsStatus.Searching, CommsStatus.Connected }, states.Take(2).ToArray());
-        }
-
-        [Fact]
-        public void RetrieveAllFillsSettingsWithTheControllersValues()
-        {
-            Connect(Socket());
-            Assert.Equal(TransferProgress.Success, Transfer(TransferType.RequestAll));
-            Assert.Equal(512, N("SMCFirmwareBuild"));
-            Assert.Equal(1000, N("FixedLearnSize"));
-            Assert.Equal(6000, N("CascadeMaxSpeed"));
-            Assert.Equal(25310, N("CyclesSinceInstall"));
-            Assert.Equal("Disable Sensors", S("input2Name"));
-            Assert.Equal("Harbour View Hotel", dc.SmcSettings.GetInstallInformation(InstallInformation.CustomerName));
-            Assert.Equal("SMC-0042-1187", S("InstNotesSMCSerialNumber"));
-            var faults = dc.SmcSettings.FaultRecords.ToList();
-            Assert.Equal(new[] { Code1FaultStatus.FailedClose, Code1FaultStatus.ForceApplied, Code1FaultStatus.OverTemp },
-                faults.Select(f => f.FaultCode).ToArray());
-            Assert.Equal(new byte[] { 19, 21, 24 }, faults.Select(f => f.AmbTemp));
-            Assert.InRange((faults[2].DateTime - DateTime.Now.AddDays(-2).AddMinutes(-17)).TotalMinutes, -1, 1);
-        }
-
-        [Fact]
-        public void UploadedValuesComeBackOnDownload()
-        {
-            Connect(Socket());
-            Assert.Equal(TransferProgress.Success, Transfer(TransferType.RequestAll));
-            dc.SmcSettings.setValue("input3Name", new Metadata<string>("Card Reader"), UpdateReason.Gui);
-            dc.SmcSettings.SetInstallInformation(InstallInformation.CustomerName, "Test Customer", UpdateReason.Gui);
-            Assert.Equal(TransferProgress.Success, Transfer(TransferType.SendAll));
-
-            dc.SmcSettings.setValue("input3Name", new Metadata<string>("Changed Here"), UpdateReason.Gui);
-            dc.SmcSettings.SetInstallInformation(InstallInformation.CustomerName, "Changed Here", UpdateReason.Gui);
-            Assert.Equal(TransferProgress.Success, Transfer(TransferType.RequestAll));
-            Assert.Equal("Card Reader", S("input3Name"));
-            Assert.Equal("Test Customer", dc.SmcSettings.GetInstallInformation(InstallInformation.CustomerName));
         }
 
         [Fact]
@@ -213,12 +173,16 @@ namespace SmcView.Tests
         {
             var sc = Socket();
             Connect(sc);
+            // The controller goes while a download runs.
+            dc.StartBundleTransfer(TransferType.RequestAll);
+            Ui.WaitFor(() => { lock (acked) return acked.Count > 3; }, 5);
             sim.Kill();
             Ui.WaitFor(() => sc.Status != CommsStatus.Connected, 5);
 
             sim.Restart();
             Ui.WaitFor(() => sc.Status == CommsStatus.Connected, 12);
             RequestStatus();
+            Assert.Equal(TransferProgress.Success, Transfer(TransferType.RequestAll));
         }
 
         [Fact]

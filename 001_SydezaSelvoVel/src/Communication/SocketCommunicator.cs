@@ -180,12 +180,13 @@ namespace Sydeza.SelvoVel.Communication
             {
                 _Sock.Close();
             }
+            // A write still pending on the old socket never calls back once it is closed.
+            sending = false;
             try
             {
                 _Sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 _ipEndPoint = new IPEndPoint(_Ipa, _Port);
-                // The result of the connect is not checked; BeginConnectCallback goes straight to
-                // receiving.
+                // A failed connect shows in BeginConnectCallback and starts the next attempt.
                 _Sock.BeginConnect(_ipEndPoint, Connect_Callback, myObject);
                 SetStatus(CommsStatus.Searching);
                 SetPollTime(100);
@@ -221,6 +222,20 @@ namespace Sydeza.SelvoVel.Communication
 
         private void BeginConnectCallback(IAsyncResult result)
         {
+            try
+            {
+                _Sock.EndConnect(result);
+            }
+            catch (SocketException ex)
+            {
+                ShowSS(ex);
+                return;
+            }
+            catch (InvalidOperationException ex)
+            {
+                ShowInvalidOperation(ex);
+                return;
+            }
             StartAsyncReceive();
         }
 
@@ -334,6 +349,19 @@ namespace Sydeza.SelvoVel.Communication
         }
         private void SendToCallBack(IAsyncResult result)
         {
+            // A write that failed (the device has gone) drops the link so it connects again.
+            try
+            {
+                _Sock.EndSendTo(result);
+            }
+            catch (SocketException ex)
+            {
+                ShowSS(ex);
+            }
+            catch (InvalidOperationException ex)
+            {
+                ShowInvalidOperation(ex);
+            }
             if (sendingData != null)
             {
                 DisplayData(MessageType.OutgoingData, HexString.ByteArrayToHexString(sendingData));
