@@ -9,6 +9,8 @@ using Sydeza.SelvoVel.DoorController;
 using Sydeza.SelvoVel.PacketInformation;
 using Sydeza.SelvoVel.SMCCodes;
 using Sydeza.SmcView;
+using Sydeza.SmcView.ChildViews;
+using Sydeza.SmcView.SettingViews;
 using Xunit;
 
 namespace SmcView.Tests
@@ -113,7 +115,11 @@ namespace SmcView.Tests
                 Assert.Equal(file, tab.FileLocation);
                 Assert.Equal("Harbour View Hotel", tab.GetInstallInformation(InstallInformation.CustomerName));
                 Assert.Equal("Disable Sensors", Text(tab, "input2Name"));
-                Assert.Equal(3, tab.FaultRecords.Count());
+                var faults = tab.FaultRecords.ToList();
+                Assert.Equal(new[] { Code1FaultStatus.FailedClose, Code1FaultStatus.ForceApplied, Code1FaultStatus.OverTemp },
+                    faults.Select(f => f.FaultCode).ToArray());
+                Assert.Equal(new byte[] { 19, 21, 24 }, faults.Select(f => f.AmbTemp));
+                Assert.InRange((faults[2].DateTime - DateTime.Now.AddDays(-2).AddMinutes(-17)).TotalMinutes, -1, 1);
                 Assert.Single(Directory.GetFiles(folder, SimUid + " *.smc"));
             });
         }
@@ -241,16 +247,34 @@ namespace SmcView.Tests
         }
 
         [Fact]
-        public void MotionDataClosedHearsNoMoreStatus()
+        public void ClosedWindowsHearNoMoreFromTheController()
         {
             Ui.Run(() =>
             {
                 var door = new StatusDoor();
-                var form = new FormCont(door, null, folder);
-                form.Show();
-                form.Close();
+                var motion = new FormCont(door, null, folder);
+                motion.Show();
+                motion.Close();
+                // The clock window's handle is gone while it still listens, as when a status
+                // arrives during its close.
+                var clock = new FormSetupRTC(door);
+                clock.Show();
+                clock.Dispose();
+                // A settings page goes with its tab or window without being closed.
+                var settings = new SMCSettings();
+                var page = new FormSetupInputs(settings);
+                page.Show();
+                page.Dispose();
                 Exception error = null;
-                var comms = new Thread(() => { try { door.Status(); } catch (Exception ex) { error = ex; } });
+                var comms = new Thread(() =>
+                {
+                    try
+                    {
+                        door.Status();
+                        settings.setValue("input3Name", new Metadata<string>("Card Reader"), UpdateReason.Gui);
+                    }
+                    catch (Exception ex) { error = ex; }
+                });
                 comms.Start();
                 comms.Join();
                 Assert.Null(error);

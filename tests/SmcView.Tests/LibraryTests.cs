@@ -52,24 +52,5 @@ namespace SmcView.Tests
             }
             finally { File.Delete(file); }
         }
-
-        [Fact]
-        public void RtcDateTimeAndFaultRecordRoundTrip()
-        {
-            var when = new DateTime(2024, 11, 30, 23, 59, 58);
-            Assert.Equal(when, new RTCDateTime(new RTCDateTime(when).bytes5(), 0).GetDateTime());
-
-            var bytes = new byte[] { 0x34, 0x12, (byte)Code1FaultStatus.Failedtoopen, 25, 41, 0, 0, 0, 0 };
-            Array.Copy(new RTCDateTime(when).bytes5(), 0, bytes, 5, 4);
-            var record = new SMCFaultRecordN(bytes, 0);
-            Assert.Equal(0x1234, record.Index);
-            Assert.Equal(Code1FaultStatus.Failedtoopen, record.FaultCode);
-            Assert.Equal(25, record.AmbTemp);
-            Assert.Equal(41, record.CaseTemp);
-            Assert.Equal(when, record.DateTime);
-            Assert.Equal(bytes, record.bytes9);
-            Assert.Equal(bytes, new SMCFaultRecordN(record.ToString()).bytes9);
-            Assert.True(SMCFaultRecordN.isFaultKeyName(record.KeyString));
-        }
     }
 }

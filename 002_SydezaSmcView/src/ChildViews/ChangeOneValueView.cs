@@ -54,6 +54,13 @@ namespace Sydeza.SmcView.ChildViews
 
     private void buttonSend_Click(object sender, EventArgs e)
     {
+      // Mono's NumericUpDown does not always take typed text into Value, so the number shown is the
+      // one sent, kept within the box's range.
+      decimal typed;
+      if (decimal.TryParse(numericUpDownValue.Text, out typed))
+      {
+        numericUpDownValue.Value = Math.Min(numericUpDownValue.Maximum, Math.Max(numericUpDownValue.Minimum, typed));
+      }
       sentPacket = new PacketSetOneValue((CodeSetupOneCmd)comboBoxCmd.SelectedItem, (CodeSetupOneChange)comboBoxChange.SelectedItem, (byte)numericUpDownValue.Value);
       labelResult.Text = "Sending " + sentPacket.Description;
       doorControl.SendPacket(sentPacket);
@@ -69,7 +76,7 @@ namespace Sydeza.SmcView.ChildViews
       {
         BeginInvoke(new EventHandler((o, ep) => { labelResult.Text = string.Format("{0}: {1}", e.SentPacket.Description, e.Status); }));
       }
-      catch (ObjectDisposedException oe)
+      catch (InvalidOperationException oe)
       {
         ErrorLogging.Write("ChangeOneValueView PacketSent {0}", oe.Message);
       }

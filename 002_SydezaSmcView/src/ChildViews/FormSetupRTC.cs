@@ -42,7 +42,7 @@ namespace Sydeza.SmcView.ChildViews
       {
         BeginInvoke(new EventHandler((o, ep) => { FillControls(); }));
       }
-      catch (ObjectDisposedException oe)
+      catch (InvalidOperationException oe)
       {
         ErrorLogging.Write("FormSetupRTC StatusUpdated {0}", oe.Message);
       }

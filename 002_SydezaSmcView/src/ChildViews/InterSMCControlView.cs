@@ -65,7 +65,7 @@ namespace Sydeza.SmcView.ChildViews
       {
         BeginInvoke(new EventHandler((o, ep) => { FillControls(e); }));
       }
-      catch (ObjectDisposedException oe)
+      catch (InvalidOperationException oe)
       {
         ErrorLogging.Write("InterSMCControlView InterSMCRecieved {0}", oe.Message);
       }

@@ -135,6 +135,8 @@ namespace Sydeza.SmcView.SettingViews
 
             this.Load += new System.EventHandler(this.SMCSettingsForm_Load);
             this.FormClosed += new FormClosedEventHandler(SMCSettingsForm_FormClosed);
+            // A page disposed with its tab or window is never closed, so it unsubscribes here too.
+            this.Disposed += (sender, e) => SMCSettingsForm_FormClosed(sender, null);
             this.ResumeLayout(false);
         }
 
@@ -191,10 +193,10 @@ namespace Sydeza.SmcView.SettingViews
                   // never waits on the UI thread.
                   this.BeginInvoke((EventHandler)delegate { SettingsChanged(e.Reason); }); 
                 }
-                catch (ObjectDisposedException ode)
+                catch (InvalidOperationException ode)
                 {
-                   // Raised when the form is disposed between the event firing and the call; the
-                   // update is dropped and only logged.
+                   // Raised when the form's handle is gone (disposed) between the event firing and
+                   // the call; the update is dropped and only logged.
                    ErrorLogging.Write("SettingsChanged FormFunction {0}", ode.Message);
                 }
             }
