@@ -178,6 +178,14 @@ namespace SmcView.Tests
             Ui.WaitFor(() => { lock (acked) return acked.Count > 3; }, 5);
             sim.Kill();
             Ui.WaitFor(() => sc.Status != CommsStatus.Connected, 5);
+            // Packets keep reaching the link while the controller is away, so writes meet the
+            // failed connect attempts.
+            var away = DateTime.Now;
+            while ((DateTime.Now - away).TotalSeconds < 2)
+            {
+                sc.SendPacket(new PacketSetOneValue(CodeSetupOneCmd.OpenSpeedExtra, CodeSetupOneChange.inc, 0));
+                Thread.Sleep(20);
+            }
 
             sim.Restart();
             Ui.WaitFor(() => sc.Status == CommsStatus.Connected, 12);
