@@ -111,6 +111,7 @@ namespace Sydeza.SmcView
 
         private void MainView_FormClosed(object sender, FormClosedEventArgs e)
         {
+            Remove();
             mainControl.ViewClosed(e);
         }
 
@@ -167,7 +168,7 @@ namespace Sydeza.SmcView
                 {
                     this.BeginInvoke(new EventHandler((a, b) => { OpenSettingsChanged(e); })); // non-blocking
                 }
-                catch (ObjectDisposedException ode)
+                catch (InvalidOperationException ode)
                 {
                     global::CommonUtils.ErrorLogging.Write("OpenSettingsChanged " + ode.Message);
                 }
@@ -342,7 +343,7 @@ namespace Sydeza.SmcView
                 {
                     this.BeginInvoke(new EventHandler((a, b) => { HandleSecondaryEvent(e); })); // non-blocking
                 }
-                catch (ObjectDisposedException ode)
+                catch (InvalidOperationException ode)
                 {
                     global::CommonUtils.ErrorLogging.Write("Secondary " + ode.Message);
                 }
@@ -372,7 +373,7 @@ namespace Sydeza.SmcView
                 {
                     this.BeginInvoke(new EventHandler((a, b) => { FillComStatus(e); })); // non-blocking
                 }
-                catch (ObjectDisposedException ode)
+                catch (InvalidOperationException ode)
                 {
                     global::CommonUtils.ErrorLogging.Write("HandleCommsEvent " + ode.Message);
                 }
@@ -419,7 +420,7 @@ namespace Sydeza.SmcView
                 {
                     this.BeginInvoke(new EventHandler((a, b) => { ShowPacketSentEvent(e); })); // non-blocking
                 }
-                catch (ObjectDisposedException ode)
+                catch (InvalidOperationException ode)
                 {
                     global::CommonUtils.ErrorLogging.Write("updateRequestProgress {0}", ode.Message);
                 }
@@ -488,7 +489,7 @@ namespace Sydeza.SmcView
                 {
                     this.BeginInvoke(new EventHandler((a, b) => { ShowTransferProgessEvent(e); })); // non-blocking
                 }
-                catch (ObjectDisposedException ode)
+                catch (InvalidOperationException ode)
                 {
                     global::CommonUtils.ErrorLogging.Write("updateRequestProgress {0}", ode.Message);
                 }
@@ -559,7 +560,7 @@ namespace Sydeza.SmcView
                 {
                     this.BeginInvoke(new EventHandler((a, b) => { ShowStatusUpdatedEvent(e); })); // non-blocking
                 }
-                catch (ObjectDisposedException ode)
+                catch (InvalidOperationException ode)
                 {
                     global::CommonUtils.ErrorLogging.Write("updateRequestProgress {0}", ode.Message);
                 }

@@ -246,11 +246,25 @@ namespace SmcView.Tests
             public void Status() => OnSMCStatusUpdated(EventArgs.Empty);
         }
 
+        /// <summary>Raises MainCont's packet-sent and comms status events, as the controller relays them.</summary>
+        class RelayingMainCont : MainCont
+        {
+            public RelayingMainCont() : base(new string[0]) { }
+            public void Relay()
+            {
+                OnPacketSent(new PacketSentEventArgs(PacketSentStatus.Success, null));
+                OnRaiseCommsEvent(new Sydeza.SelvoVel.Communication.CommsEventArgs(Sydeza.SelvoVel.Communication.CommsStatus.Connected));
+            }
+        }
+
         [Fact]
         public void ClosedWindowsHearNoMoreFromTheController()
         {
             Ui.Run(() =>
             {
+                var shown = Application.OpenForms.OfType<MainView>().ToList();
+                var relay = new RelayingMainCont();
+                Application.OpenForms.OfType<MainView>().Except(shown).Single().Close();
                 var door = new StatusDoor();
                 var motion = new FormCont(door, null, folder);
                 motion.Show();
@@ -270,6 +284,7 @@ namespace SmcView.Tests
                 {
                     try
                     {
+                        relay.Relay();
                         door.Status();
                         settings.setValue("input3Name", new Metadata<string>("Card Reader"), UpdateReason.Gui);
                     }
@@ -279,6 +294,8 @@ namespace SmcView.Tests
                 comms.Join();
                 Assert.Null(error);
                 door.Dispose();
+                relay.Communicator.Close();
+                relay.Controller.Dispose();
             });
         }
     }
