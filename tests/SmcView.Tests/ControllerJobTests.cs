@@ -21,8 +21,6 @@ namespace SmcView.Tests
     /// </summary>
     public class ControllerJobTests : IDisposable
     {
-        const string SimUid = "534D43102A17";
-
         readonly Simulator sim = new Simulator();
         readonly SmcViewSettings options = new SmcViewSettings();
         readonly int deviceType;
@@ -93,7 +91,7 @@ namespace SmcView.Tests
         string UnitFile(string customer, int counter)
         {
             var unit = new SMCSettings();
-            unit.setValue(KeyName.UniqueID, new Metadata<string>(SimUid), UpdateReason.Gui);
+            unit.setValue(KeyName.UniqueID, new Metadata<string>(Simulator.UniqueID), UpdateReason.Gui);
             unit.SetInstallInformation(InstallInformation.CustomerName, customer, UpdateReason.Gui);
             unit.setValue(KeyName.SetupPacketCounterDownload, new Metadata<int>(counter), UpdateReason.Gui);
             var file = Path.Combine(folder, "unit.smc");
@@ -120,7 +118,7 @@ namespace SmcView.Tests
                     faults.Select(f => f.FaultCode).ToArray());
                 Assert.Equal(new byte[] { 19, 21, 24 }, faults.Select(f => f.AmbTemp));
                 Assert.InRange((faults[2].DateTime - DateTime.Now.AddDays(-2).AddMinutes(-17)).TotalMinutes, -1, 1);
-                Assert.Single(Directory.GetFiles(folder, SimUid + " *.smc"));
+                Assert.Single(Directory.GetFiles(folder, Simulator.UniqueID + " *.smc"));
             });
         }
 

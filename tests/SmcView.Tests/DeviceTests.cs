@@ -17,8 +17,6 @@ namespace SmcView.Tests
     /// </summary>
     public class DeviceTests : IDisposable
     {
-        const string SimUid = "534D43102A17";
-
         readonly Simulator sim = new Simulator();
         readonly DoorControl dc = new DoorControl();
         readonly List<Packet> acked = new List<Packet>();
@@ -106,8 +104,8 @@ namespace SmcView.Tests
         void AssertConnectsWithIdAndStatus(ICommunicate link)
         {
             Connect(link);
-            Assert.Equal(SimUid, changedUid?.ToString());
-            Assert.Equal(SimUid, V("UniqueID"));
+            Assert.Equal(Simulator.UniqueID, changedUid?.ToString());
+            Assert.Equal(Simulator.UniqueID, V("UniqueID"));
             RequestStatus();
             Assert.Equal(3, N("TotalNumberOfFaults"));
             Assert.Equal(1000, N("DoorSize"));

@@ -242,7 +242,7 @@ namespace SmcView.Tests
             bool useFind = settings.UseFindSettings;
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             var unit = new SMCSettings();
-            unit.setValue(KeyName.UniqueID, new Metadata<string>("534D43102A17"), UpdateReason.Gui);
+            unit.setValue(KeyName.UniqueID, new Metadata<string>(Simulator.UniqueID), UpdateReason.Gui);
             var file = Path.Combine(folder, "unit.smc");
             new SMCFileAccessWithZip().WriteToLocation(unit, file);
             using (var sim = new Simulator())

@@ -10,6 +10,9 @@ namespace SmcView.Tests
     /// </summary>
     sealed class Simulator : IDisposable
     {
+        /// <summary>The unique id the simulated unit reports.</summary>
+        public const string UniqueID = "534D43102A17";
+
         Process process;
 
         public int Port { get; private set; }
