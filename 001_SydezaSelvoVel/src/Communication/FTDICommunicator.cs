@@ -296,6 +296,7 @@ namespace Sydeza.SelvoVel.Communication
         {
             // A ping is queued only when the queue is empty and 2.5 s have passed since the last
             // send.
+            lock (packetSendQueue)
             if (packetSendQueue.Count < 1 && PingConnected)
             {
                 if (System.DateTime.Now.Subtract(timeOfLastPacketSent).TotalMilliseconds > 2500)
@@ -304,8 +305,8 @@ namespace Sydeza.SelvoVel.Communication
                 }
 
             }
-            // Drains the whole queue in one tick; a failed write clears portConfigured so the next
-            // tick reopens the port.
+            // Drains the queue in one tick, stopping at a failed write, which clears portConfigured so
+            // the next tick reopens the port.
             while (packetSendQueue.Count > 0)
             {
                 bool sent = false;
@@ -331,6 +332,7 @@ namespace Sydeza.SelvoVel.Communication
                         ErrorLogging.Write("Send (error " + ftStatus.ToString() + ")");
                         // make sure we try and re-open
                         portConfigured = false;
+                        break;
                     }
                     sent = true;
                     timeOfLastPacketSent = System.DateTime.Now;
@@ -356,6 +358,7 @@ namespace Sydeza.SelvoVel.Communication
                     + ftStatus.ToString() + ")");
                 // make sure we try and re-open
                 portConfigured = false;
+                return;
             }
 
 
@@ -371,9 +374,10 @@ namespace Sydeza.SelvoVel.Communication
                     + ftStatus.ToString() + ")");
                 // make sure we try and re-open
                 portConfigured = false;
+                return;
             }
-            // Bytes are appended even after a failed read; the buffer then holds zeros of the
-            // reported length.
+            // Only the bytes actually read are appended.
+            if (numBytesRead < readBytes.Length) Array.Resize(ref readBytes, (int)numBytesRead);
             incomingBytes.AddRange(readBytes);
             DisplayData(MessageType.IncomingData, HexString.ByteArrayToHexString(readBytes), incomingBytes.Count);
             if (incomingBytes.Count >= PacketFunctions.smallestPacketLength)
