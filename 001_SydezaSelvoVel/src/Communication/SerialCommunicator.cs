@@ -420,7 +420,7 @@ namespace Sydeza.SelvoVel.Communication
 			}
 			catch (Exception ex)
 			{
-				if (ex is SystemException)
+				if (ex is SystemException && !(ex is IOException))
 					throw;
 
 				this.DisplayData(MessageType.Error, string.Format(System.Globalization.CultureInfo.InvariantCulture, "Error Closing Port {0}", ex.Message));
@@ -439,6 +439,7 @@ namespace Sydeza.SelvoVel.Communication
 		{
 			// Keep-alive: when idle and pinging is enabled, a ping is queued if nothing has been
 			// sent for 2500 ms.
+			lock (this.packetSendQueue)
 			if (this.packetSendQueue.Count < 1 && this.PingConnected)
 			{
                 int DisconnectedAfterPeriod = 2500;
@@ -522,9 +523,10 @@ namespace Sydeza.SelvoVel.Communication
 			{
 
 				byte[] buffer = new byte[this.bytes];
+				int read = 0;
 				try
 				{
-                    this._comPort.Read(buffer, 0, this.bytes);
+                    read = this._comPort.Read(buffer, 0, this.bytes);
 				}
 				catch (Exception ex)
 				{
@@ -538,6 +540,7 @@ namespace Sydeza.SelvoVel.Communication
 
 				// Incoming bytes accumulate across ticks, so a packet split over several reads can
 				// still be assembled.
+				Array.Resize(ref buffer, read);
 				this.incomingBytes.AddRange(buffer);
 
 				this.DisplayData(MessageType.IncomingData, HexString.ByteArrayToHexString(buffer), this.incomingBytes.Count);
