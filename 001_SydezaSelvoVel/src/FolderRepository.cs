@@ -21,7 +21,7 @@ namespace Sydeza.SelvoVel
         private readonly string folderLocation;
         private BackgroundWorker getStructureWorker;
 
-        private FRStorage RepoItems = new FRStorage();
+        private volatile FRStorage RepoItems = new FRStorage();
         public readonly string colRepoId = "rid";
         public readonly string colUid = "uid";
         public readonly string colSaNum = "sanumber";
@@ -80,9 +80,9 @@ namespace Sydeza.SelvoVel
         public override ISMCSettings GetSettingsForRepoID(int id)
         {
             //check the items chache (internal cache).
-            if (RepoItems.ContainsKey(id))
+            FRItem fr;
+            if (RepoItems.TryGetValue(id, out fr))
             {
-                FRItem fr = RepoItems[id];
                 ISMCSettings ismcinfo = new SMCSettings();
                 ISMCFileAccess ismcfa = new SMCFileAccess();
                 ismcfa.ReadFromLocation(ismcinfo, fr.Location);
@@ -225,7 +225,7 @@ namespace Sydeza.SelvoVel
                                                    select dir;
             int loop = 0;
             int count = smcsettingsfiles.Count();
-            RepoItems.Clear();
+            FRStorage items = new FRStorage();
             foreach (string acceptableFiles in smcsettingsfiles)
             {
                 //check that we haven't been told to cancel.
@@ -235,7 +235,7 @@ namespace Sydeza.SelvoVel
                     break;
                 }
 
-                loop = RepoItems.Count;
+                loop = items.Count;
                 ISMCSettings ismcinfo = new SMCSettings();
                 ISMCFileAccess ismcfa = new SMCFileAccess();
                 ismcfa.ReadFromLocation(ismcinfo, acceptableFiles);
@@ -247,12 +247,13 @@ namespace Sydeza.SelvoVel
                 item.SerialNumber = (string)ismcinfo.getValue("InstNotesSMCSerialNumber").Data;
                 item.LastestConfiguration = false;
                 item.SetupCount = (int)ismcinfo.getValue("SetupPacketCounter").Data;
-                RepoItems.Add(loop, item);
+                items.Add(loop, item);
                 worker.ReportProgress(loop * 100 / count);
             }
 
             //mark the latest files
-            MarkLatest(RepoItems);
+            MarkLatest(items);
+            RepoItems = items;
 
             //final report.
             worker.ReportProgress(100);
