@@ -65,8 +65,8 @@ namespace Sydeza.SelvoVel.PacketInformation {
                 PrevHoldOpenAction = BitConverter.ToUInt16(Data, 35);
                 SafetyBeamFuncMotionBuf = (Door_Motion_State)BitConverter.ToUInt16(Data, 37);
                 PrevDoorMotionState = (Door_Motion_State)BitConverter.ToUInt16(Data, 39);
-                // This 16-bit read covers bytes 41 and 42. ObstacleFlags below reuses byte 42.
-                DoorStateBuffer = (Door_Motion_State)BitConverter.ToUInt16(Data, 41);
+                // This reads only byte 41. ObstacleFlags below is byte 42.
+                DoorStateBuffer = (Door_Motion_State)Data[41];
 
                 ObstacleFlags = Data[42];
                 AccessModeFlags = Data[43];
