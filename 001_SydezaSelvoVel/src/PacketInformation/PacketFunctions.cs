@@ -11,9 +11,8 @@ namespace Sydeza.SelvoVel.PacketInformation
         public static int smallestPacketLength = 5;
 
         /// <summary>
-        /// Reply packets are keyed by the command byte at offset 2. Each entry is a single shared
-        /// instance, so every reply with the same command reuses the same object and overwrites its
-        /// PBytes.
+        /// Reply packets are keyed by the command byte at offset 2. Each entry gives the packet
+        /// type, and every reply gets a new instance of that type to hold its PBytes.
         /// </summary>
         static Dictionary<byte, Packet> InfoPackets = new Dictionary<byte, Packet>()
         {
@@ -240,7 +239,7 @@ namespace Sydeza.SelvoVel.PacketInformation
         {
             if (InfoPackets.ContainsKey(cmd))
             {
-                return InfoPackets[cmd];
+                return (Packet)Activator.CreateInstance(InfoPackets[cmd].GetType(), true);
             }
             return null;
         }
