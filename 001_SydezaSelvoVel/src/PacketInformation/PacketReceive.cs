@@ -570,8 +570,8 @@ namespace Sydeza.SelvoVel.PacketInformation
                 SetPDataFromHeader();
 
                 int dataLen = PacketBytes[3];
-                // The 26 data bytes checked here cover offsets 4..29, but offset 30 is also read
-                // in this block.
+                // The 26 data bytes checked here cover offsets 4..29; offset 30 is read only when
+                // a 27th data byte is present.
                 if (dataLen >= 26)
                 {
                     Settings["CasMvtOpenSpeed"] = new Metadata<UInt16>(BitConverter.ToUInt16(PacketBytes, 4));
@@ -589,15 +589,15 @@ namespace Sydeza.SelvoVel.PacketInformation
                     Settings["CasMvtCrashCurrent"] = new Metadata<byte>(PacketBytes[27]);
                     Settings["CasMvtLoopDelay"] = new Metadata<byte>(PacketBytes[28]);
                     Settings["CasMvtPercentageOpen"] = new Metadata<byte>(PacketBytes[29]);
-                    Settings["CasMvtLearnForce"] = new Metadata<byte>(PacketBytes[30]);
+                    if (dataLen >= 27)
+                        Settings["CasMvtLearnForce"] = new Metadata<byte>(PacketBytes[30]);
                 }
                 else
                 {
                     Description += "too short";
                 }
-                // The extra open time at offset 31 is read under a smaller length check than the
-                // block above it.
-                if (dataLen >= 27)
+                // The extra open time at offset 31 needs 28 data bytes.
+                if (dataLen >= 28)
                 {
                     Settings["CasMvtEOpenTime"] = new Metadata<byte>(PacketBytes[31]);
                     Description += " +EOTime";
@@ -628,7 +628,7 @@ namespace Sydeza.SelvoVel.PacketInformation
 
                 // The whole packet length is checked here, not the header's length byte, and
                 // offset 102 is the last one read.
-                if (PacketBytes.Length >= 100)
+                if (PacketBytes.Length >= 103)
                 {
                     Settings["NxtMovement_A8_0_u8"] = new Metadata<byte>(PacketBytes[4]);
                     Settings["NxtMovement_A8_1_u8"] = new Metadata<byte>(PacketBytes[5]);
