@@ -37,7 +37,7 @@ namespace Sydeza.SelvoVel.PacketInformation
                     string description = System.Text.Encoding.UTF8.GetString(PacketBytes, 7, 20);
                     description = description.Replace('\0', ' ');
                     // 0xFF bytes are treated like padding so blank entries trim to empty.
-                    description = description.Replace('ÿ', ' ');
+                    description = description.Replace('\uFFFD', ' ');
                     description = description.TrimEnd();
                     this.Settings[CustomDisplayOptionConfig.KeyOnTime(index)] = new Metadata<int>(onTms);
                     this.Settings[CustomDisplayOptionConfig.KeyOffTime(index)] = new Metadata<int>(offTms);
