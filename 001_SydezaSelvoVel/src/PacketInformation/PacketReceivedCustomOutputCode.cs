@@ -41,6 +41,7 @@ namespace Sydeza.SelvoVel.PacketInformation
                     // Both zero bytes and 0xFF bytes, as read back from erased memory, become
                     // spaces before trimming.
                     description = description.Replace('ÿ', ' ');
+                    description = description.Replace('\uFFFD', ' ');
                     description = description.TrimEnd();
                     // The 16-bit value at 5 and 6 is stored as the inverted-input setting for this
                     // code.
