@@ -12,6 +12,7 @@ namespace Sydeza.SelvoVel
         {
             System.Windows.Forms.Application.EnableVisualStyles();
             System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+            PreMain();
         }
 
         private static void PreMain()
