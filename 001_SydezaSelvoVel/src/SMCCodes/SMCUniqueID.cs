@@ -4,8 +4,8 @@ using System.Text.RegularExpressions;
 
 namespace Sydeza.SelvoVel.SMCCodes {
 	/// <summary>
-	/// Six-byte device identifier; equality compares all six bytes, while hashing and ordering use
-	/// only the first four.
+	/// Six-byte device identifier; equality compares all six bytes, while hashing uses only the
+	/// first four and ordering compares the hash, then byte5 and byte6.
 	/// </summary>
 	public class SMCUniqueID : IComparable, IEquatable<SMCUniqueID>, IComparable<SMCUniqueID> {
 		readonly byte[] _id6;
@@ -140,9 +140,14 @@ namespace Sydeza.SelvoVel.SMCCodes {
 		#region IComparable<SMCUniqueID> Members
 
 		public int CompareTo(SMCUniqueID other) {
-			// Ordering is by hash difference, not byte order; unequal identifiers with equal
-			// hashes compare as 0, and a null argument throws.
-			return Equals(other) ? 0 : GetHashCode() - other.GetHashCode();
+			// Ordering is by hash, then byte5 and byte6, not byte order; a null argument throws.
+			if (Equals(other))
+				return 0;
+			int c = GetHashCode().CompareTo(other.GetHashCode());
+			if (c != 0)
+				return c;
+			c = ID6[4].CompareTo(other.ID6[4]);
+			return c != 0 ? c : ID6[5].CompareTo(other.ID6[5]);
 		}
 
 		#endregion
