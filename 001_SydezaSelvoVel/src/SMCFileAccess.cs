@@ -34,8 +34,10 @@ namespace Sydeza.SelvoVel
 
         public void ReadFromLocation(ISMCSettings settings, string fileLocation)
         {
-            readXML(fileLocation, settings);
-            LoadedSettings(settings, fileLocation);
+            if (readXML(fileLocation, settings))
+            {
+                LoadedSettings(settings, fileLocation);
+            }
         }
 
         public void ReadFromString(ISMCSettings settings, string fileContents)
@@ -59,7 +61,10 @@ namespace Sydeza.SelvoVel
                 ErrorLogging.WriteLine("settings {0} file location {1}", settings, fileLocation);
                 return;
             }
-            writeXML(settings, fileLocation);
+            if (!writeXML(settings, fileLocation))
+            {
+                return;
+            }
             settings.FileLocation = System.IO.Path.GetFullPath(fileLocation);
             settings.FileModified = DateTime.Now;
             string nameWithoutExtension = System.IO.Path.GetFileNameWithoutExtension(fileLocation);
