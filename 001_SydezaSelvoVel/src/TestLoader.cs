@@ -10,13 +10,14 @@ namespace Sydeza.SelvoVel
     }
 
     /// <summary>
-    /// The folder argument is ignored, and nothing here calls SetupGetStructureWorker, so the
-    /// worker field stays null.
+    /// The folder argument is ignored; the constructor calls SetupGetStructureWorker to create
+    /// the worker.
     /// </summary>
     public class TestFolderLoad
     {
         public TestFolderLoad( string folderLocation)
         {
+            SetupGetStructureWorker();
             
         }
 
