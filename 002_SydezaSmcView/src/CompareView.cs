@@ -108,7 +108,8 @@ namespace Sydeza.SmcView
                 return;
             // Every cell is checked against the same row's cell in the comparison column and turns
             // red when they differ.
-            if (!object.Equals(dt.Rows[e.RowIndex][e.ColumnIndex], dt.Rows[e.RowIndex][colToCompare]))
+            var rowView = (DataRowView)dataGridView1.Rows[e.RowIndex].DataBoundItem;
+            if (!object.Equals(rowView[e.ColumnIndex], rowView[colToCompare]))
             {
                 e.CellStyle.BackColor = Color.Red;
             }
