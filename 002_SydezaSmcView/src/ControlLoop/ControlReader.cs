@@ -47,7 +47,18 @@ namespace Sydeza.SmcView.ControlLoop
 
     private void SetPoll(int ms)
     {
-      mainFTDITimer.Change(ms, Timeout.Infinite);
+      var timer = mainFTDITimer;
+      if (timer == null)
+      {
+        return;
+      }
+      try
+      {
+        timer.Change(ms, Timeout.Infinite);
+      }
+      catch (ObjectDisposedException)
+      {
+      }
     }
 
     private void processFTDITimer(Object obj)
@@ -56,7 +67,10 @@ namespace Sydeza.SmcView.ControlLoop
 
       // Setting Thread.Name a second time on the same thread throws InvalidOperationException, and
       // thread-pool threads are reused.
-      Thread.CurrentThread.Name = "controlLoopReader";
+      if (Thread.CurrentThread.Name == null)
+      {
+        Thread.CurrentThread.Name = "controlLoopReader";
+      }
 
       if (!portConfigured)
       {
@@ -166,8 +180,8 @@ namespace Sydeza.SmcView.ControlLoop
     }
 
     /// <summary>
-    /// Only the timer is released. The FTDI handle is left open, and a callback already running may
-    /// still call SetPoll on the disposed timer.
+    /// Only the timer is released. The FTDI handle is left open; a callback already running finds
+    /// the timer gone in SetPoll and stops.
     /// </summary>
     protected void Dispose(bool disposing)
     {
