@@ -98,7 +98,7 @@ namespace Sydeza.SmcView
             {
                 // Data that arrived before this form subscribed is copied in so the first plot is
                 // not empty. This copy runs after the handlers are attached.
-                newData.Enqueue(data);
+                lock (newData) newData.Enqueue(data);
             }
             
             checkBoxAutoStart.Checked = AutoStart;
@@ -120,7 +120,7 @@ namespace Sydeza.SmcView
         {
             foreach (Cdt data in e.DataList)
             {
-                newData.Enqueue(data);
+                lock (newData) newData.Enqueue(data);
             }
         }
 
@@ -269,7 +269,8 @@ namespace Sydeza.SmcView
                     List<Cdt> da = new List<Cdt>();
                     while (newData.Count > 0)
                     {
-                        Cdt data = newData.Dequeue();
+                        Cdt data;
+                        lock (newData) data = newData.Dequeue();
                         // Null entries are skipped before they reach the graph, the labels or the
                         // recording.
                         if (data == null) continue;
