@@ -6,6 +6,7 @@ using Sydeza.SmcView.Properties;
 using Sydeza.SmcView.FindSettings;
 using System.ComponentModel;
 using System.Data;
+using CommonUtils;
 
 namespace Sydeza.SmcView.GeneralNotes
 {
@@ -64,6 +65,9 @@ namespace Sydeza.SmcView.GeneralNotes
         void fr_RefreshCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // A completion that arrives while a rebuild is already running is ignored, not queued.
+            // A scan that failed or was cancelled leaves the table as it is.
+            if (e.Error != null || e.Cancelled)
+                return;
             if (!bgBuildDbWorker.IsBusy)
                 bgBuildDbWorker.RunWorkerAsync();
         }
@@ -74,7 +78,13 @@ namespace Sydeza.SmcView.GeneralNotes
             bgBuildDbWorker = new BackgroundWorker();
             bgBuildDbWorker.DoWork += bgBuildDbWorker_DoWork;
             bgBuildDbWorker.ProgressChanged += bgBuildDbWorker_ProgressChanged;
+            bgBuildDbWorker.RunWorkerCompleted += bgBuildDbWorker_RunWorkerCompleted;
             bgBuildDbWorker.WorkerReportsProgress = true;
+        }
+        private void bgBuildDbWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+                ErrorLogging.Write("General notes rebuild failed {0}", e.Error);
         }
         void bgBuildDbWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
