@@ -92,6 +92,11 @@ namespace Sydeza.SmcView.GeneralNotes
 
         void getStructureWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                ErrorLogging.Write("{0}", e.Error);
+                return;
+            }
             OnResultsAvaliable(new EventArgs());
         }
 
