@@ -1151,7 +1151,7 @@ namespace Sydeza.SmcView
                     this.ResumeLayout();
                 }
             }
-            else
+            else if (!VerifyDragDrop(e))
             {
                 e.Effect = DragDropEffects.None;
             }
