@@ -220,11 +220,10 @@ namespace Sydeza.SmcView
         void GetNewFolderForTextBox(TextBox tb)
         {
             string folder = getFolderLocation(tb.Text);
-            // An empty result means the dialog was cancelled; the box is then set to the user's
-            // Personal folder, not left as it was.
+            // An empty result means the dialog was cancelled; the box is then left as it was.
             if (string.IsNullOrEmpty(folder))
             {
-                folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                return;
             }
             SetTextboxToFolderText(tb, folder);
         }
