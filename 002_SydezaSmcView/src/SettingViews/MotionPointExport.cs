@@ -122,6 +122,11 @@ namespace Sydeza.SmcView.SettingViews
                     ErrorLogging le = new ErrorLogging();
                     le.ShowErrorMsg("Trying to write to file.", ioe);
                 }
+                catch (UnauthorizedAccessException uae)
+                {
+                    ErrorLogging le = new ErrorLogging();
+                    le.ShowErrorMsg("Trying to write to file.", uae);
+                }
             }
         }
 
