@@ -26,7 +26,7 @@ namespace Sydeza.SmcView.FolderRepo
         /// <summary>
         /// Index repoID, file
         /// </summary>
-        private FRStorage RepoItems = new FRStorage();
+        private volatile FRStorage RepoItems = new FRStorage();
 
         // column names
         public readonly string colRepoId = "rid";
@@ -102,9 +102,9 @@ namespace Sydeza.SmcView.FolderRepo
         /// </summary>
         public override ISMCSettings GetSettingsForRepoID(int id)
         {
-            if (RepoItems.ContainsKey(id))
+            CachedSmcFileInfo item;
+            if (RepoItems.TryGetValue(id, out item))
             {
-                CachedSmcFileInfo item = RepoItems[id];
                 ISMCSettings result = new SMCSettings();
                 ISMCFileAccess access = new SMCFileAccess();
                 access.ReadFromLocation(result, item.FileLocation);
@@ -275,9 +275,9 @@ namespace Sydeza.SmcView.FolderRepo
         {
             var worker = sender as BackgroundWorker;
 
-            // Runs on the worker thread while RepoItems is shared with GetSettingsForRepoID and
-            // the completed handler; the table is only rebuilt after the worker finishes.
-            RepoItems.Clear();
+            // Runs on the worker thread; a new store is filled and swapped in at the end, so
+            // GetSettingsForRepoID and the completed handler never see it half built.
+            FRStorage items = new FRStorage();
 
             int index = 0;
 
@@ -293,11 +293,11 @@ namespace Sydeza.SmcView.FolderRepo
                     break;
                 }
 
-                // Keys are dense 0..n-1 in finder order because the store was cleared first; the
+                // Keys are dense 0..n-1 in finder order because the store starts empty; the
                 // rid column and GetSettingsForRepoID rely on these keys.
-                index = RepoItems.Count;
+                index = items.Count;
 
-                RepoItems.Add(index, fileInfo);
+                items.Add(index, fileInfo);
 
                 // Percent of items added so far; index is the zero-based slot just filled, so with
                 // 4 files this reports 0, 25, 50, 75 and never 100 inside the loop. itemCount is
@@ -307,7 +307,8 @@ namespace Sydeza.SmcView.FolderRepo
 
             // Runs even after a cancel, so a partial list still gets one latest flag per device
             // among the items read so far.
-            MarkLatest(RepoItems);
+            MarkLatest(items);
+            RepoItems = items;
 
             // The loop never reaches 100, so completion is reported here, including after a cancel
             // or an empty list.
