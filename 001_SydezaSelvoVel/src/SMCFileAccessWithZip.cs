@@ -150,8 +150,7 @@ namespace Sydeza.SelvoVel
                 var testFile = new FileInfo(fileLocation);
                 if (testFile.Extension == _Extsmc)
                 {
-                    writeXML(settings, fileLocation);
-                    SavedFile(settings, fileLocation);
+                    if (writeXML(settings, fileLocation)) SavedFile(settings, fileLocation);
                 }
 
                 if (testFile.Extension == _ExtSmcZip)
