@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Sydeza.SelvoVel;
 using Sydeza.SelvoVel.Communication;
 using Sydeza.SelvoVel.PacketInformation;
@@ -28,6 +29,16 @@ namespace SmcView.Tests
             bad[bad.Length - 1] ^= 0x5A;
             Assert.Empty(PacketFunctions.PacketListFromBytes(new List<byte>(bad), stats));
             Assert.Equal(1, stats.FailedCheckSum);
+
+            // Two replies of one command in one read stay two packets, each with its own bytes.
+            var twoAcks = new List<byte>();
+            foreach (byte acked in new byte[] { 0xB1, 0xB3 })
+            {
+                packet.PBytes = new byte[] { 0xFD, 0, 0xE1, 3, 0, 0xFC, acked, 0 };
+                twoAcks.AddRange(packet.PBytes);
+            }
+            var acks = PacketFunctions.PacketListFromBytes(twoAcks, stats);
+            Assert.Equal(new byte[] { 0xB1, 0xB3 }, acks.Select(ack => ack.PBytes[6]).ToArray());
         }
 
         [Theory]
@@ -42,6 +53,8 @@ namespace SmcView.Tests
             try
             {
                 var access = new SMCFileAccessWithZip();
+                access.WriteToLocation(settings, Path.Combine(file, "missing", "door.smc"));
+                Assert.Empty(settings.FileLocation);
                 access.WriteToLocation(settings, file);
                 Assert.True(settings.isSaved);
 
