@@ -74,7 +74,7 @@ namespace Sydeza.SelvoVel
         public Bitmap GetPreviewForRepoID(int id)
         {
             ISMCSettings ismcsettings = GetSettingsForRepoID(id);
-            return SuperHax0r.GetPreviewForSMCSettings(ismcsettings);
+            return SettingsPreview.GetPreviewForSMCSettings(ismcsettings);
         }
 
         public override ISMCSettings GetSettingsForRepoID(int id)

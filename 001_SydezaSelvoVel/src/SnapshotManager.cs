@@ -16,7 +16,7 @@ namespace Sydeza.SelvoVel
     /// could be removed if an alternative concept is adopted to create the snapshots from atom collector
     /// or updated it to leverage update classes
     /// </summary>
-    public class SuperHax0r
+    public class SettingsPreview
     {
         /// <summary>
         /// Renders the form offscreen at 640x450 and captures it into a bitmap that the caller must

@@ -93,7 +93,7 @@ namespace Sydeza.SmcView.FolderRepo
         public Bitmap GetPreviewForRepoID(int id)
         {
             var sett = GetSettingsForRepoID(id);
-            return SuperHax0r.GetPreviewForSMCSettings(sett);
+            return SettingsPreview.GetPreviewForSMCSettings(sett);
         }
 
         /// <summary>

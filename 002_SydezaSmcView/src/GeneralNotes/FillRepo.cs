@@ -35,7 +35,7 @@ namespace Sydeza.SmcView.GeneralNotes
         /// Read once per instance from the application settings. A change to the setting is picked
         /// up only by a new FillRepo.
         /// </summary>
-        string STR_10001SMCInstallationsWelbevelInstallationFilesCon =
+        string searchFolder =
             Properties.Settings.Default.SearchFolder;
 
         public FillRepo()
@@ -52,7 +52,7 @@ namespace Sydeza.SmcView.GeneralNotes
         {
             // A new FolderRepository is created on every Fill. The rebuild worker reads the field
             // fr, so it uses the most recent scan.
-            fr = new FolderRepository(STR_10001SMCInstallationsWelbevelInstallationFilesCon);
+            fr = new FolderRepository(searchFolder);
             fr.RefreshCompleted += fr_RefreshCompleted;
             fr.ProgressChanged += fr_ProgressChanged;
             fr.RefreshRepository();
