@@ -47,14 +47,9 @@ namespace Sydeza.SmcView.ControlLoop
 
     private void SetPoll(int ms)
     {
-      var timer = mainFTDITimer;
-      if (timer == null)
-      {
-        return;
-      }
       try
       {
-        timer.Change(ms, Timeout.Infinite);
+        mainFTDITimer?.Change(ms, Timeout.Infinite);
       }
       catch (ObjectDisposedException)
       {

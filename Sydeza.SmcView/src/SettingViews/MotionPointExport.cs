@@ -117,15 +117,10 @@ namespace Sydeza.SmcView.SettingViews
                         good = true;
                     }
                 }
-                catch (IOException ioe)
+                catch (Exception ioe) when (ioe is IOException || ioe is UnauthorizedAccessException)
                 {
                     ErrorLogging le = new ErrorLogging();
                     le.ShowErrorMsg("Trying to write to file.", ioe);
-                }
-                catch (UnauthorizedAccessException uae)
-                {
-                    ErrorLogging le = new ErrorLogging();
-                    le.ShowErrorMsg("Trying to write to file.", uae);
                 }
             }
         }
