@@ -20,7 +20,7 @@ namespace SmcView.Tests
         readonly Simulator sim = new Simulator();
         readonly DoorControl dc = new DoorControl();
         readonly List<Packet> acked = new List<Packet>();
-        int statusCount;
+        int statusCount, failures;
         bool uidReceived;
         SMCUniqueID changedUid;
         TransferProgress? bundleEnd;
@@ -35,6 +35,10 @@ namespace SmcView.Tests
                 if (e.Status == PacketSentStatus.Success)
                 {
                     lock (acked) acked.Add(e.SentPacket);
+                }
+                if (e.Status == PacketSentStatus.Failure)
+                {
+                    Interlocked.Increment(ref failures);
                 }
             };
             dc.PacketBundleTransfer += (s, e) =>
@@ -137,6 +141,12 @@ namespace SmcView.Tests
             Ui.WaitFor(() => Acked(0xF9, (byte)CodeActionZero.ResetFaultRecords) == 1, 5);
             RequestStatus();
             Assert.Equal(0, N("TotalNumberOfFaults"));
+            // The controller has no record to answer with: after its retries the request fails once, and
+            // the next packet still gets its full reply time.
+            dc.RequestFault(0);
+            Ui.WaitFor(() => failures > 0, 5);
+            Thread.Sleep(1000);
+            Assert.Equal(1, failures);
 
             var set = new DateTime(2030, 1, 2, 3, 4, 5);
             dc.SetRTCToDateTime(set);

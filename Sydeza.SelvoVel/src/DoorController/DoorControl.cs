@@ -1862,14 +1862,13 @@ namespace Sydeza.SelvoVel.DoorController
                 this.OnPacketSent(new PacketSentEventArgs(PacketSentStatus.Retry, this.SentPacket));
                 this.comms.SendPacket(this.SentPacket);
                 this.SendPacketRetryCount--;
+                this.SendPacketTimer.Change(250, -1);
             }
             else
             {
                 this.OnPacketSent(new PacketSentEventArgs(PacketSentStatus.Failure, this.SentPacket));
                 this.SendPacketDone();
             }
-
-            this.SendPacketTimer.Change(250, -1);
         }
 
         /// <summary>
