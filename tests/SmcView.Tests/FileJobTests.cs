@@ -219,6 +219,7 @@ namespace SmcView.Tests
             {
                 var file = AppStartTests.SavedFile("Quay Street");
                 var main = new MainCont(new[] { file });
+                main.OpenSettings.Single().SetGlobalConfigurationFlag(Flag323GlobalConfiguration.CreepModeOpen, true, UpdateReason.Gui);
                 // This machine has nothing to show the page with: that failure is logged, the page stays.
                 main.SettingsExport(main.OpenSettings.Single(), ExportType.Html);
                 var page = Path.Combine(main.ProgramSettings.ExportsFolder, Path.GetFileNameWithoutExtension(file) + ".html");
@@ -227,6 +228,8 @@ namespace SmcView.Tests
                     var html = File.ReadAllText(page);
                     Assert.Contains("Quay Street", html);
                     Assert.Contains(".tablearea", html);
+                    Assert.Contains("Creep Mode Open <TD>Enabled", html);
+                    Assert.Contains("Creep Mode <TD>Disabled", html);
                 }
                 finally { File.Delete(page); }
             });

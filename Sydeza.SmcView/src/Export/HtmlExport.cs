@@ -259,10 +259,10 @@ namespace Sydeza.SmcView.Export
 
 
 
-			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.CreepModeOpen);
+			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.CreepModeClose);
 			WriteLabelValue("Creep Mode", EnabledString);
 
-			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.CreepModeClose);
+			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.CreepModeOpen);
 			WriteLabelValue("Creep Mode Open", EnabledString);
 
 			EnabledString = EnabledStringForFlag323GC(Sydeza.SelvoVel.SMCCodes.Flag323GlobalConfiguration.ConstantPushClose);
