@@ -243,11 +243,25 @@ namespace Sydeza.SelvoVel.Communication
 
         /// <summary>
         /// Copies the bytes just received at offset, parses them, then sizes the next read from
-        /// what the socket already holds.
+        /// what the socket already holds. The receive is ended on the socket that began it.
         /// </summary>
         private void ProcessCallBack(IAsyncResult result)
         {
-            int size = sizeToRec;
+            int size;
+            try
+            {
+                size = ((Socket)result.AsyncState).EndReceiveFrom(result, ref _ipEndPoint);
+            }
+            catch (SocketException ex)
+            {
+                ShowSS(ex);
+                return;
+            }
+            catch (ObjectDisposedException ex)
+            {
+                ShowObjectDisposed(ex);
+                return;
+            }
             byte[] tmpBytes = new Byte[size];
             Array.Copy(buffer, offset, tmpBytes, 0, size);
             DisplayData(MessageType.IncomingData, HexString.ByteArrayToHexString(tmpBytes), incomingBytes.Count);
@@ -296,7 +310,7 @@ namespace Sydeza.SelvoVel.Communication
                 SocketFlags.None,
                 ref _ipEndPoint,
                 ReceiveFrom_Callback,
-                myObject);
+                _Sock);
             }
             catch (SocketException ex)
             {
