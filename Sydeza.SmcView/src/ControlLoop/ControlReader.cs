@@ -127,9 +127,8 @@ namespace Sydeza.SmcView.ControlLoop
       {
 
 
-        // Takes the second list entry, so at least two devices must be listed; otherwise
-        // IndexOutOfRangeException is raised on the timer thread.
-        var mydevice = ftdiDeviceList[1];
+        // Takes the first listed device.
+        var mydevice = ftdiDeviceList[0];
         ftStatus = myFtdiDevice.OpenBySerialNumber(mydevice.SerialNumber);
 
 
