@@ -82,13 +82,22 @@ namespace Sydeza.SmcView
             httpWebRequest.Method = "POST";
             HttpWebResponse httpWebResponse;
 
-           // The body is written and the stream closed before GetResponse sends the request.
-           using (StreamWriter streamWriter = new StreamWriter(httpWebRequest.GetRequestStream()))
+            try
             {
-                streamWriter.Write(jSON);
-                streamWriter.Flush();
+                // The body is written and the stream closed before GetResponse sends the request.
+                using (StreamWriter streamWriter = new StreamWriter(httpWebRequest.GetRequestStream()))
+                {
+                    streamWriter.Write(jSON);
+                    streamWriter.Flush();
+                }
+                httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
             }
-            httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+            catch (WebException ex)
+            {
+                // An unreachable server or an error status ends the report; it must not end the
+                // process from this thread.
+                ErrorLogging.Write("Usage report failed {0}", ex.Message);
+            }
         }
 
         private RawEvent GetVersion()
